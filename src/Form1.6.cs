@@ -544,7 +544,7 @@ public partial class Form1 : System.Windows.Forms.Form
 		// get the command line parameters and parse with GetOpt class
 		//
 		string[] commandLine = Environment.GetCommandLineArgs();
-		Heyes.GetOpt myOpt = new Heyes.GetOpt(commandLine);
+		Heyes.GetOpt.GetOpt myOpt = new Heyes.GetOpt.GetOpt(commandLine);
 		try
 		{
 			// define the options we will be using
