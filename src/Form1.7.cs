@@ -29,6 +29,12 @@ public partial class Form1 : System.Windows.Forms.Form
 	/// </summary>
 	public event EventHandler b;
 
+	/// <summary>
+	/// Explorer's UserAssist counts: programs (ActiveX) and Internet Explorer's toolbar (IE).
+	/// </summary>
+	string ActiveXUserAssistKey = "Software\\Microsoft\\Windows\\CurrentVersion\\Explorer\\UserAssist\\{75048700-EF1F-11D0-9888-006097DEACF9}\\Count";
+	string IEUserAssistKey = "Software\\Microsoft\\Windows\\CurrentVersion\\Explorer\\UserAssist\\{5E6AB780-7743-11CF-A12B-00AA004AE837}\\Count";
+
 	//------------------------------------------------------
 	//
 	// CheckForRegistryOptions
@@ -449,6 +455,27 @@ public partial class Form1 : System.Windows.Forms.Form
 		{
 			WriteLogEntry("Failed deleting registry key " + KeyName + SubKeyName);
 		}
+	}
+
+	/// <summary>
+	/// Windows keeps UserAssist value names in ROT13; the same call encodes and decodes.
+	/// </summary>
+	private string Rot13(string Text)
+	{
+		char[] Letters = Text.ToCharArray();
+		for (int index = 0; index < Letters.Length; index++)
+		{
+			char Letter = Letters[index];
+			if (Letter >= 'a' && Letter <= 'z')
+			{
+				Letters[index] = (char)('a' + (Letter - 'a' + 13) % 26);
+			}
+			else if (Letter >= 'A' && Letter <= 'Z')
+			{
+				Letters[index] = (char)('A' + (Letter - 'A' + 13) % 26);
+			}
+		}
+		return new string(Letters);
 	}
 
 	//------------------------------------------------------

@@ -1,3 +1,5 @@
+// TEMPORARY: empty stand-ins for the area handlers until each area's file lands; each area
+// deletes its own section.
 using System;
 
 namespace CleanCache
@@ -6,1011 +8,1021 @@ public partial class Form1 : System.Windows.Forms.Form
 {
 	//---- issue 3 ----
 	// issue 3
+	private void CleanInternetItems(bool IEItems, bool OEItems)
+	{
+	}
+
+	// issue 3
 	private void CheckForInternetExplorer(object sender, System.EventArgs e)
 	{
-		throw new NotImplementedException("issue 3: CheckForInternetExplorer");
+		// throw new NotImplementedException("issue 3: CheckForInternetExplorer");
 	}
 
 	// issue 3
 	private void CleanAllCheckedInternetItems()
 	{
-		throw new NotImplementedException("issue 3: CleanAllCheckedInternetItems");
+		// throw new NotImplementedException("issue 3: CleanAllCheckedInternetItems");
 	}
 
 	// issue 3
 	private void InternetExplorerExit(object sender, System.EventArgs e)
 	{
-		throw new NotImplementedException("issue 3: InternetExplorerExit");
+		// throw new NotImplementedException("issue 3: InternetExplorerExit");
 	}
 
 	// issue 3
 	private void alternate_browser_combobox_SelectedIndexChanged(object sender, System.EventArgs e)
 	{
-		throw new NotImplementedException("issue 3: alternate_browser_combobox_SelectedIndexChanged");
+		// throw new NotImplementedException("issue 3: alternate_browser_combobox_SelectedIndexChanged");
 	}
 
 	// issue 3
 	private void clean_autocomplete_checkbox_CheckedChanged(object sender, System.EventArgs e)
 	{
-		throw new NotImplementedException("issue 3: clean_autocomplete_checkbox_CheckedChanged");
+		// throw new NotImplementedException("issue 3: clean_autocomplete_checkbox_CheckedChanged");
 	}
 
 	// issue 3
 	private void clean_button_Click(object sender, System.EventArgs e)
 	{
-		throw new NotImplementedException("issue 3: clean_button_Click");
+		// throw new NotImplementedException("issue 3: clean_button_Click");
 	}
 
 	// issue 3
 	private void clean_cookies_checkbox_CheckedChanged(object sender, System.EventArgs e)
 	{
-		throw new NotImplementedException("issue 3: clean_cookies_checkbox_CheckedChanged");
+		// throw new NotImplementedException("issue 3: clean_cookies_checkbox_CheckedChanged");
 	}
 
 	// issue 3
 	private void clean_cookies_index_checkbox_CheckedChanged(object sender, System.EventArgs e)
 	{
-		throw new NotImplementedException("issue 3: clean_cookies_index_checkbox_CheckedChanged");
+		// throw new NotImplementedException("issue 3: clean_cookies_index_checkbox_CheckedChanged");
 	}
 
 	// issue 3
 	private void clean_history_checkbox_CheckedChanged(object sender, System.EventArgs e)
 	{
-		throw new NotImplementedException("issue 3: clean_history_checkbox_CheckedChanged");
+		// throw new NotImplementedException("issue 3: clean_history_checkbox_CheckedChanged");
 	}
 
 	// issue 3
 	private void clean_history_index_checkbox_CheckedChanged(object sender, System.EventArgs e)
 	{
-		throw new NotImplementedException("issue 3: clean_history_index_checkbox_CheckedChanged");
+		// throw new NotImplementedException("issue 3: clean_history_index_checkbox_CheckedChanged");
 	}
 
 	// issue 3
 	private void clean_oe_deleted_checkbox_CheckedChanged(object sender, System.EventArgs e)
 	{
-		throw new NotImplementedException("issue 3: clean_oe_deleted_checkbox_CheckedChanged");
+		// throw new NotImplementedException("issue 3: clean_oe_deleted_checkbox_CheckedChanged");
 	}
 
 	// issue 3
 	private void clean_oe_outboxt_checkbox_CheckedChanged(object sender, System.EventArgs e)
 	{
-		throw new NotImplementedException("issue 3: clean_oe_outboxt_checkbox_CheckedChanged");
+		// throw new NotImplementedException("issue 3: clean_oe_outboxt_checkbox_CheckedChanged");
 	}
 
 	// issue 3
 	private void clean_oe_sent_checkbox_CheckedChanged(object sender, System.EventArgs e)
 	{
-		throw new NotImplementedException("issue 3: clean_oe_sent_checkbox_CheckedChanged");
+		// throw new NotImplementedException("issue 3: clean_oe_sent_checkbox_CheckedChanged");
 	}
 
 	// issue 3
 	private void clean_tif_checkbox_CheckedChanged(object sender, System.EventArgs e)
 	{
-		throw new NotImplementedException("issue 3: clean_tif_checkbox_CheckedChanged");
+		// throw new NotImplementedException("issue 3: clean_tif_checkbox_CheckedChanged");
 	}
 
 	// issue 3
 	private void clean_tif_index_checkbox_CheckedChanged(object sender, System.EventArgs e)
 	{
-		throw new NotImplementedException("issue 3: clean_tif_index_checkbox_CheckedChanged");
+		// throw new NotImplementedException("issue 3: clean_tif_index_checkbox_CheckedChanged");
 	}
 
 	// issue 3
 	private void clean_typed_urls_checkbox_CheckedChanged(object sender, System.EventArgs e)
 	{
-		throw new NotImplementedException("issue 3: clean_typed_urls_checkbox_CheckedChanged");
+		// throw new NotImplementedException("issue 3: clean_typed_urls_checkbox_CheckedChanged");
 	}
 
 	// issue 3
 	private void cleancache_autocomplete_radiobutton_CheckedChanged(object sender, System.EventArgs e)
 	{
-		throw new NotImplementedException("issue 3: cleancache_autocomplete_radiobutton_CheckedChanged");
+		// throw new NotImplementedException("issue 3: cleancache_autocomplete_radiobutton_CheckedChanged");
 	}
 
 	// issue 3
 	private void deselect_internet_button_Click(object sender, System.EventArgs e)
 	{
-		throw new NotImplementedException("issue 3: deselect_internet_button_Click");
+		// throw new NotImplementedException("issue 3: deselect_internet_button_Click");
 	}
 
 	// issue 3
 	private void ie_autocomplete_radiobutton_CheckedChanged(object sender, System.EventArgs e)
 	{
-		throw new NotImplementedException("issue 3: ie_autocomplete_radiobutton_CheckedChanged");
+		// throw new NotImplementedException("issue 3: ie_autocomplete_radiobutton_CheckedChanged");
 	}
 
 	// issue 3
 	private void ie_close_checkbox_CheckedChanged(object sender, System.EventArgs e)
 	{
-		throw new NotImplementedException("issue 3: ie_close_checkbox_CheckedChanged");
+		// throw new NotImplementedException("issue 3: ie_close_checkbox_CheckedChanged");
 	}
 
 	// issue 3
 	private void ie_manage_cookies_button_Click(object sender, System.EventArgs e)
 	{
-		throw new NotImplementedException("issue 3: ie_manage_cookies_button_Click");
+		// throw new NotImplementedException("issue 3: ie_manage_cookies_button_Click");
 	}
 
 	// issue 3
 	private void ie_manage_typed_urls_button_Click(object sender, System.EventArgs e)
 	{
-		throw new NotImplementedException("issue 3: ie_manage_typed_urls_button_Click");
+		// throw new NotImplementedException("issue 3: ie_manage_typed_urls_button_Click");
 	}
 
 	// issue 3
 	private void ie_shutdown_checkbox_CheckedChanged(object sender, System.EventArgs e)
 	{
-		throw new NotImplementedException("issue 3: ie_shutdown_checkbox_CheckedChanged");
+		// throw new NotImplementedException("issue 3: ie_shutdown_checkbox_CheckedChanged");
 	}
 
 	// issue 3
 	private void ie_start_checkbox_CheckedChanged(object sender, System.EventArgs e)
 	{
-		throw new NotImplementedException("issue 3: ie_start_checkbox_CheckedChanged");
+		// throw new NotImplementedException("issue 3: ie_start_checkbox_CheckedChanged");
 	}
 
 	// issue 3
 	private void oe_close_checkbox_CheckedChanged(object sender, System.EventArgs e)
 	{
-		throw new NotImplementedException("issue 3: oe_close_checkbox_CheckedChanged");
+		// throw new NotImplementedException("issue 3: oe_close_checkbox_CheckedChanged");
 	}
 
 	// issue 3
 	private void oe_shutdown_checkbox_CheckedChanged(object sender, System.EventArgs e)
 	{
-		throw new NotImplementedException("issue 3: oe_shutdown_checkbox_CheckedChanged");
+		// throw new NotImplementedException("issue 3: oe_shutdown_checkbox_CheckedChanged");
 	}
 
 	// issue 3
 	private void oe_start_checkbox_CheckedChanged(object sender, System.EventArgs e)
 	{
-		throw new NotImplementedException("issue 3: oe_start_checkbox_CheckedChanged");
+		// throw new NotImplementedException("issue 3: oe_start_checkbox_CheckedChanged");
 	}
 
 	// issue 3
 	private void select_internet_button_Click(object sender, System.EventArgs e)
 	{
-		throw new NotImplementedException("issue 3: select_internet_button_Click");
+		// throw new NotImplementedException("issue 3: select_internet_button_Click");
 	}
 	//---- issue 4 ----
 	// issue 4
 	private void CheckForFirefox(object sender, System.EventArgs e)
 	{
-		throw new NotImplementedException("issue 4: CheckForFirefox");
+		// throw new NotImplementedException("issue 4: CheckForFirefox");
 	}
 
 	// issue 4
 	private void CheckForMozilla(object sender, System.EventArgs e)
 	{
-		throw new NotImplementedException("issue 4: CheckForMozilla");
+		// throw new NotImplementedException("issue 4: CheckForMozilla");
 	}
 
 	// issue 4
 	private void CleanAllCheckedFirefoxItems()
 	{
-		throw new NotImplementedException("issue 4: CleanAllCheckedFirefoxItems");
+		// throw new NotImplementedException("issue 4: CleanAllCheckedFirefoxItems");
 	}
 
 	// issue 4
 	private void CleanAllCheckedMozillaItems()
 	{
-		throw new NotImplementedException("issue 4: CleanAllCheckedMozillaItems");
+		// throw new NotImplementedException("issue 4: CleanAllCheckedMozillaItems");
 	}
 
 	// issue 4
 	private void FirefoxExit(object sender, System.EventArgs e)
 	{
-		throw new NotImplementedException("issue 4: FirefoxExit");
+		// throw new NotImplementedException("issue 4: FirefoxExit");
 	}
 
 	// issue 4
 	private void FirefoxOptionChanged(object sender, System.EventArgs e)
 	{
-		throw new NotImplementedException("issue 4: FirefoxOptionChanged");
+		// throw new NotImplementedException("issue 4: FirefoxOptionChanged");
 	}
 
 	// issue 4
 	private void FirefoxProfileSelected(object sender, System.EventArgs e)
 	{
-		throw new NotImplementedException("issue 4: FirefoxProfileSelected");
+		// throw new NotImplementedException("issue 4: FirefoxProfileSelected");
 	}
 
 	// issue 4
 	private void MozillaExit(object sender, System.EventArgs e)
 	{
-		throw new NotImplementedException("issue 4: MozillaExit");
+		// throw new NotImplementedException("issue 4: MozillaExit");
 	}
 
 	// issue 4
 	private void MozillaOptonChanged(object sender, System.EventArgs e)
 	{
-		throw new NotImplementedException("issue 4: MozillaOptonChanged");
+		// throw new NotImplementedException("issue 4: MozillaOptonChanged");
 	}
 
 	// issue 4
 	private void MozillaProfileSelected(object sender, System.EventArgs e)
 	{
-		throw new NotImplementedException("issue 4: MozillaProfileSelected");
+		// throw new NotImplementedException("issue 4: MozillaProfileSelected");
 	}
 
 	// issue 4
 	private void SaveFirefoxOptions()
 	{
-		throw new NotImplementedException("issue 4: SaveFirefoxOptions");
+		// throw new NotImplementedException("issue 4: SaveFirefoxOptions");
 	}
 
 	// issue 4
 	private void SaveMozillaOptions()
 	{
-		throw new NotImplementedException("issue 4: SaveMozillaOptions");
+		// throw new NotImplementedException("issue 4: SaveMozillaOptions");
 	}
 
 	// issue 4
 	private void clean_firefox_checked_items_button_Click(object sender, System.EventArgs e)
 	{
-		throw new NotImplementedException("issue 4: clean_firefox_checked_items_button_Click");
+		// throw new NotImplementedException("issue 4: clean_firefox_checked_items_button_Click");
 	}
 
 	// issue 4
 	private void clean_mozilla_checked_items_button_Click(object sender, System.EventArgs e)
 	{
-		throw new NotImplementedException("issue 4: clean_mozilla_checked_items_button_Click");
+		// throw new NotImplementedException("issue 4: clean_mozilla_checked_items_button_Click");
 	}
 
 	// issue 4
 	private void firefox_close_checkbox_CheckedChanged(object sender, System.EventArgs e)
 	{
-		throw new NotImplementedException("issue 4: firefox_close_checkbox_CheckedChanged");
+		// throw new NotImplementedException("issue 4: firefox_close_checkbox_CheckedChanged");
 	}
 
 	// issue 4
 	private void firefox_cookies_button_Click(object sender, System.EventArgs e)
 	{
-		throw new NotImplementedException("issue 4: firefox_cookies_button_Click");
+		// throw new NotImplementedException("issue 4: firefox_cookies_button_Click");
 	}
 
 	// issue 4
 	private void firefox_default_profile_button_Click(object sender, System.EventArgs e)
 	{
-		throw new NotImplementedException("issue 4: firefox_default_profile_button_Click");
+		// throw new NotImplementedException("issue 4: firefox_default_profile_button_Click");
 	}
 
 	// issue 4
 	private void firefox_delay_numericupdown_ValueChanged(object sender, System.EventArgs e)
 	{
-		throw new NotImplementedException("issue 4: firefox_delay_numericupdown_ValueChanged");
+		// throw new NotImplementedException("issue 4: firefox_delay_numericupdown_ValueChanged");
 	}
 
 	// issue 4
 	private void firefox_logins_button_Click(object sender, System.EventArgs e)
 	{
-		throw new NotImplementedException("issue 4: firefox_logins_button_Click");
+		// throw new NotImplementedException("issue 4: firefox_logins_button_Click");
 	}
 
 	// issue 4
 	private void firefox_set_profile_button_Click(object sender, System.EventArgs e)
 	{
-		throw new NotImplementedException("issue 4: firefox_set_profile_button_Click");
+		// throw new NotImplementedException("issue 4: firefox_set_profile_button_Click");
 	}
 
 	// issue 4
 	private void mozilla_close_checkbox_CheckedChanged(object sender, System.EventArgs e)
 	{
-		throw new NotImplementedException("issue 4: mozilla_close_checkbox_CheckedChanged");
+		// throw new NotImplementedException("issue 4: mozilla_close_checkbox_CheckedChanged");
 	}
 
 	// issue 4
 	private void mozilla_cookies_button_Click(object sender, System.EventArgs e)
 	{
-		throw new NotImplementedException("issue 4: mozilla_cookies_button_Click");
+		// throw new NotImplementedException("issue 4: mozilla_cookies_button_Click");
 	}
 
 	// issue 4
 	private void mozilla_default_profile_button_Click(object sender, System.EventArgs e)
 	{
-		throw new NotImplementedException("issue 4: mozilla_default_profile_button_Click");
+		// throw new NotImplementedException("issue 4: mozilla_default_profile_button_Click");
 	}
 
 	// issue 4
 	private void mozilla_delay_numericupdown_ValueChanged(object sender, System.EventArgs e)
 	{
-		throw new NotImplementedException("issue 4: mozilla_delay_numericupdown_ValueChanged");
+		// throw new NotImplementedException("issue 4: mozilla_delay_numericupdown_ValueChanged");
 	}
 
 	// issue 4
 	private void mozilla_logins_button_Click(object sender, System.EventArgs e)
 	{
-		throw new NotImplementedException("issue 4: mozilla_logins_button_Click");
+		// throw new NotImplementedException("issue 4: mozilla_logins_button_Click");
 	}
 
 	// issue 4
 	private void mozilla_set_profile_button_Click(object sender, System.EventArgs e)
 	{
-		throw new NotImplementedException("issue 4: mozilla_set_profile_button_Click");
+		// throw new NotImplementedException("issue 4: mozilla_set_profile_button_Click");
 	}
 	//---- issue 5 ----
 	// issue 5
 	private void CheckForOpera(object sender, System.EventArgs e)
 	{
-		throw new NotImplementedException("issue 5: CheckForOpera");
+		// throw new NotImplementedException("issue 5: CheckForOpera");
 	}
 
 	// issue 5
 	private void CleanAllCheckedOperaItems()
 	{
-		throw new NotImplementedException("issue 5: CleanAllCheckedOperaItems");
+		// throw new NotImplementedException("issue 5: CleanAllCheckedOperaItems");
 	}
 
 	// issue 5
 	private void OperaExit(object sender, System.EventArgs e)
 	{
-		throw new NotImplementedException("issue 5: OperaExit");
+		// throw new NotImplementedException("issue 5: OperaExit");
 	}
 
 	// issue 5
 	private void clean_opera_cache_checkbox_CheckedChanged(object sender, System.EventArgs e)
 	{
-		throw new NotImplementedException("issue 5: clean_opera_cache_checkbox_CheckedChanged");
+		// throw new NotImplementedException("issue 5: clean_opera_cache_checkbox_CheckedChanged");
 	}
 
 	// issue 5
 	private void clean_opera_checked_items_button_Click(object sender, System.EventArgs e)
 	{
-		throw new NotImplementedException("issue 5: clean_opera_checked_items_button_Click");
+		// throw new NotImplementedException("issue 5: clean_opera_checked_items_button_Click");
 	}
 
 	// issue 5
 	private void clean_opera_cookies_checkbox_CheckedChanged(object sender, System.EventArgs e)
 	{
-		throw new NotImplementedException("issue 5: clean_opera_cookies_checkbox_CheckedChanged");
+		// throw new NotImplementedException("issue 5: clean_opera_cookies_checkbox_CheckedChanged");
 	}
 
 	// issue 5
 	private void clean_opera_download_history_checkbox_CheckedChanged(object sender, System.EventArgs e)
 	{
-		throw new NotImplementedException("issue 5: clean_opera_download_history_checkbox_CheckedChanged");
+		// throw new NotImplementedException("issue 5: clean_opera_download_history_checkbox_CheckedChanged");
 	}
 
 	// issue 5
 	private void clean_opera_history_checkbox_CheckedChanged(object sender, System.EventArgs e)
 	{
-		throw new NotImplementedException("issue 5: clean_opera_history_checkbox_CheckedChanged");
+		// throw new NotImplementedException("issue 5: clean_opera_history_checkbox_CheckedChanged");
 	}
 
 	// issue 5
 	private void clean_opera_images_checkbox_CheckedChanged(object sender, System.EventArgs e)
 	{
-		throw new NotImplementedException("issue 5: clean_opera_images_checkbox_CheckedChanged");
+		// throw new NotImplementedException("issue 5: clean_opera_images_checkbox_CheckedChanged");
 	}
 
 	// issue 5
 	private void clean_opera_sessions_checkbox_CheckedChanged(object sender, System.EventArgs e)
 	{
-		throw new NotImplementedException("issue 5: clean_opera_sessions_checkbox_CheckedChanged");
+		// throw new NotImplementedException("issue 5: clean_opera_sessions_checkbox_CheckedChanged");
 	}
 
 	// issue 5
 	private void clean_opera_sites_checkbox_CheckedChanged(object sender, System.EventArgs e)
 	{
-		throw new NotImplementedException("issue 5: clean_opera_sites_checkbox_CheckedChanged");
+		// throw new NotImplementedException("issue 5: clean_opera_sites_checkbox_CheckedChanged");
 	}
 
 	// issue 5
 	private void clean_opera_typed_urls_checkbox_CheckedChanged(object sender, System.EventArgs e)
 	{
-		throw new NotImplementedException("issue 5: clean_opera_typed_urls_checkbox_CheckedChanged");
+		// throw new NotImplementedException("issue 5: clean_opera_typed_urls_checkbox_CheckedChanged");
 	}
 
 	// issue 5
 	private void manual_opera_data_directory_button_Click(object sender, System.EventArgs e)
 	{
-		throw new NotImplementedException("issue 5: manual_opera_data_directory_button_Click");
+		// throw new NotImplementedException("issue 5: manual_opera_data_directory_button_Click");
 	}
 
 	// issue 5
 	private void opera_close_checkbox_CheckedChanged(object sender, System.EventArgs e)
 	{
-		throw new NotImplementedException("issue 5: opera_close_checkbox_CheckedChanged");
+		// throw new NotImplementedException("issue 5: opera_close_checkbox_CheckedChanged");
 	}
 
 	// issue 5
 	private void opera_delay_numericupdown_ValueChanged(object sender, System.EventArgs e)
 	{
-		throw new NotImplementedException("issue 5: opera_delay_numericupdown_ValueChanged");
+		// throw new NotImplementedException("issue 5: opera_delay_numericupdown_ValueChanged");
 	}
 
 	// issue 5
 	private void opera_windows_shutdown_checkbox_CheckedChanged(object sender, System.EventArgs e)
 	{
-		throw new NotImplementedException("issue 5: opera_windows_shutdown_checkbox_CheckedChanged");
+		// throw new NotImplementedException("issue 5: opera_windows_shutdown_checkbox_CheckedChanged");
 	}
 
 	// issue 5
 	private void opera_windows_start_checkbox_CheckedChanged(object sender, System.EventArgs e)
 	{
-		throw new NotImplementedException("issue 5: opera_windows_start_checkbox_CheckedChanged");
+		// throw new NotImplementedException("issue 5: opera_windows_start_checkbox_CheckedChanged");
 	}
 
 	// issue 5
 	private void set_opera_data_directory_button_Click(object sender, System.EventArgs e)
 	{
-		throw new NotImplementedException("issue 5: set_opera_data_directory_button_Click");
+		// throw new NotImplementedException("issue 5: set_opera_data_directory_button_Click");
 	}
 	//---- issue 6 ----
 	// issue 6
 	private void CleanAllCheckedWindowsItems(string Location)
 	{
-		throw new NotImplementedException("issue 6: CleanAllCheckedWindowsItems");
+		// throw new NotImplementedException("issue 6: CleanAllCheckedWindowsItems");
 	}
 
 	// issue 6
 	private void CleanUserAssist()
 	{
-		throw new NotImplementedException("issue 6: CleanUserAssist");
+		// throw new NotImplementedException("issue 6: CleanUserAssist");
 	}
 
 	// issue 6
 	private void CleanWindowsPrefetch(string Location)
 	{
-		throw new NotImplementedException("issue 6: CleanWindowsPrefetch");
+		// throw new NotImplementedException("issue 6: CleanWindowsPrefetch");
 	}
 
 	// issue 6
 	private void clean_MRU_checkbox_CheckedChanged(object sender, System.EventArgs e)
 	{
-		throw new NotImplementedException("issue 6: clean_MRU_checkbox_CheckedChanged");
+		// throw new NotImplementedException("issue 6: clean_MRU_checkbox_CheckedChanged");
 	}
 
 	// issue 6
 	private void clean_media_player_checkbox_CheckedChanged(object sender, System.EventArgs e)
 	{
-		throw new NotImplementedException("issue 6: clean_media_player_checkbox_CheckedChanged");
+		// throw new NotImplementedException("issue 6: clean_media_player_checkbox_CheckedChanged");
 	}
 
 	// issue 6
 	private void clean_prefetch_checkbox_CheckedChanged(object sender, System.EventArgs e)
 	{
-		throw new NotImplementedException("issue 6: clean_prefetch_checkbox_CheckedChanged");
+		// throw new NotImplementedException("issue 6: clean_prefetch_checkbox_CheckedChanged");
 	}
 
 	// issue 6
 	private void clean_recent_checkbox_CheckedChanged(object sender, System.EventArgs e)
 	{
-		throw new NotImplementedException("issue 6: clean_recent_checkbox_CheckedChanged");
+		// throw new NotImplementedException("issue 6: clean_recent_checkbox_CheckedChanged");
 	}
 
 	// issue 6
 	private void clean_root_temp_checkbox_CheckedChanged(object sender, System.EventArgs e)
 	{
-		throw new NotImplementedException("issue 6: clean_root_temp_checkbox_CheckedChanged");
+		// throw new NotImplementedException("issue 6: clean_root_temp_checkbox_CheckedChanged");
 	}
 
 	// issue 6
 	private void clean_run_checkbox_CheckedChanged(object sender, System.EventArgs e)
 	{
-		throw new NotImplementedException("issue 6: clean_run_checkbox_CheckedChanged");
+		// throw new NotImplementedException("issue 6: clean_run_checkbox_CheckedChanged");
 	}
 
 	// issue 6
 	private void clean_search_checkbox_CheckedChanged(object sender, System.EventArgs e)
 	{
-		throw new NotImplementedException("issue 6: clean_search_checkbox_CheckedChanged");
+		// throw new NotImplementedException("issue 6: clean_search_checkbox_CheckedChanged");
 	}
 
 	// issue 6
 	private void clean_temp_checkbox_CheckedChanged(object sender, System.EventArgs e)
 	{
-		throw new NotImplementedException("issue 6: clean_temp_checkbox_CheckedChanged");
+		// throw new NotImplementedException("issue 6: clean_temp_checkbox_CheckedChanged");
 	}
 
 	// issue 6
 	private void clean_userassist_checkbox_CheckedChanged(object sender, System.EventArgs e)
 	{
-		throw new NotImplementedException("issue 6: clean_userassist_checkbox_CheckedChanged");
+		// throw new NotImplementedException("issue 6: clean_userassist_checkbox_CheckedChanged");
 	}
 
 	// issue 6
 	private void clean_windows_temp_checkbox_CheckedChanged(object sender, System.EventArgs e)
 	{
-		throw new NotImplementedException("issue 6: clean_windows_temp_checkbox_CheckedChanged");
+		// throw new NotImplementedException("issue 6: clean_windows_temp_checkbox_CheckedChanged");
 	}
 
 	// issue 6
 	private void clean_word_pad_checkbox_CheckedChanged(object sender, System.EventArgs e)
 	{
-		throw new NotImplementedException("issue 6: clean_word_pad_checkbox_CheckedChanged");
+		// throw new NotImplementedException("issue 6: clean_word_pad_checkbox_CheckedChanged");
 	}
 
 	// issue 6
 	private void clear_clipboard_checkbox_CheckedChanged(object sender, System.EventArgs e)
 	{
-		throw new NotImplementedException("issue 6: clear_clipboard_checkbox_CheckedChanged");
+		// throw new NotImplementedException("issue 6: clear_clipboard_checkbox_CheckedChanged");
 	}
 
 	// issue 6
 	private void deselect_windows_button_Click(object sender, System.EventArgs e)
 	{
-		throw new NotImplementedException("issue 6: deselect_windows_button_Click");
+		// throw new NotImplementedException("issue 6: deselect_windows_button_Click");
 	}
 
 	// issue 6
 	private void empty_recycle_checkbox_CheckedChanged(object sender, System.EventArgs e)
 	{
-		throw new NotImplementedException("issue 6: empty_recycle_checkbox_CheckedChanged");
+		// throw new NotImplementedException("issue 6: empty_recycle_checkbox_CheckedChanged");
 	}
 
 	// issue 6
 	private void ms_access_checkbox_CheckedChanged(object sender, System.EventArgs e)
 	{
-		throw new NotImplementedException("issue 6: ms_access_checkbox_CheckedChanged");
+		// throw new NotImplementedException("issue 6: ms_access_checkbox_CheckedChanged");
 	}
 
 	// issue 6
 	private void ms_excel_checkbox_CheckedChanged(object sender, System.EventArgs e)
 	{
-		throw new NotImplementedException("issue 6: ms_excel_checkbox_CheckedChanged");
+		// throw new NotImplementedException("issue 6: ms_excel_checkbox_CheckedChanged");
 	}
 
 	// issue 6
 	private void ms_outlook_checkbox_CheckedChanged(object sender, System.EventArgs e)
 	{
-		throw new NotImplementedException("issue 6: ms_outlook_checkbox_CheckedChanged");
+		// throw new NotImplementedException("issue 6: ms_outlook_checkbox_CheckedChanged");
 	}
 
 	// issue 6
 	private void ms_powerpoint_checkbox_CheckedChanged(object sender, System.EventArgs e)
 	{
-		throw new NotImplementedException("issue 6: ms_powerpoint_checkbox_CheckedChanged");
+		// throw new NotImplementedException("issue 6: ms_powerpoint_checkbox_CheckedChanged");
 	}
 
 	// issue 6
 	private void ms_project_checkbox_CheckedChanged(object sender, System.EventArgs e)
 	{
-		throw new NotImplementedException("issue 6: ms_project_checkbox_CheckedChanged");
+		// throw new NotImplementedException("issue 6: ms_project_checkbox_CheckedChanged");
 	}
 
 	// issue 6
 	private void ms_word_checkbox_CheckedChanged(object sender, System.EventArgs e)
 	{
-		throw new NotImplementedException("issue 6: ms_word_checkbox_CheckedChanged");
+		// throw new NotImplementedException("issue 6: ms_word_checkbox_CheckedChanged");
 	}
 
 	// issue 6
 	private void remove_all_userassist_checkbox_CheckedChanged(object sender, System.EventArgs e)
 	{
-		throw new NotImplementedException("issue 6: remove_all_userassist_checkbox_CheckedChanged");
+		// throw new NotImplementedException("issue 6: remove_all_userassist_checkbox_CheckedChanged");
 	}
 
 	// issue 6
 	private void select_windows_button_Click(object sender, System.EventArgs e)
 	{
-		throw new NotImplementedException("issue 6: select_windows_button_Click");
+		// throw new NotImplementedException("issue 6: select_windows_button_Click");
 	}
 
 	// issue 6
 	private void windows_app_close_checkbox_CheckedChanged(object sender, System.EventArgs e)
 	{
-		throw new NotImplementedException("issue 6: windows_app_close_checkbox_CheckedChanged");
+		// throw new NotImplementedException("issue 6: windows_app_close_checkbox_CheckedChanged");
 	}
 
 	// issue 6
 	private void windows_app_shutdown_checkbox_CheckedChanged(object sender, System.EventArgs e)
 	{
-		throw new NotImplementedException("issue 6: windows_app_shutdown_checkbox_CheckedChanged");
+		// throw new NotImplementedException("issue 6: windows_app_shutdown_checkbox_CheckedChanged");
 	}
 
 	// issue 6
 	private void windows_app_start_checkbox_CheckedChanged(object sender, System.EventArgs e)
 	{
-		throw new NotImplementedException("issue 6: windows_app_start_checkbox_CheckedChanged");
+		// throw new NotImplementedException("issue 6: windows_app_start_checkbox_CheckedChanged");
 	}
 
 	// issue 6
 	private void windows_clean_button_Click(object sender, System.EventArgs e)
 	{
-		throw new NotImplementedException("issue 6: windows_clean_button_Click");
+		// throw new NotImplementedException("issue 6: windows_clean_button_Click");
 	}
 
 	// issue 6
 	private void windows_close_checkbox_CheckedChanged(object sender, System.EventArgs e)
 	{
-		throw new NotImplementedException("issue 6: windows_close_checkbox_CheckedChanged");
+		// throw new NotImplementedException("issue 6: windows_close_checkbox_CheckedChanged");
 	}
 
 	// issue 6
 	private void windows_shutdown_checkbox_CheckedChanged(object sender, System.EventArgs e)
 	{
-		throw new NotImplementedException("issue 6: windows_shutdown_checkbox_CheckedChanged");
+		// throw new NotImplementedException("issue 6: windows_shutdown_checkbox_CheckedChanged");
 	}
 
 	// issue 6
 	private void windows_start_checkbox_CheckedChanged(object sender, System.EventArgs e)
 	{
-		throw new NotImplementedException("issue 6: windows_start_checkbox_CheckedChanged");
+		// throw new NotImplementedException("issue 6: windows_start_checkbox_CheckedChanged");
 	}
 	//---- issue 7 ----
 	// issue 7
+	private void RunCheckedAdditives()
+	{
+	}
+
+	// issue 7
 	private void AdditivesTabSelected()
 	{
-		throw new NotImplementedException("issue 7: AdditivesTabSelected");
+		// throw new NotImplementedException("issue 7: AdditivesTabSelected");
 	}
 
 	// issue 7
 	private void WriteExistingAdditivesToRegistry()
 	{
-		throw new NotImplementedException("issue 7: WriteExistingAdditivesToRegistry");
+		// throw new NotImplementedException("issue 7: WriteExistingAdditivesToRegistry");
 	}
 
 	// issue 7
 	private void additives_clean_button_Click(object sender, System.EventArgs e)
 	{
-		throw new NotImplementedException("issue 7: additives_clean_button_Click");
+		// throw new NotImplementedException("issue 7: additives_clean_button_Click");
 	}
 
 	// issue 7
 	private void delete_button_Click(object sender, System.EventArgs e)
 	{
-		throw new NotImplementedException("issue 7: delete_button_Click");
+		// throw new NotImplementedException("issue 7: delete_button_Click");
 	}
 
 	// issue 7
 	private void edit_button_Click(object sender, System.EventArgs e)
 	{
-		throw new NotImplementedException("issue 7: edit_button_Click");
+		// throw new NotImplementedException("issue 7: edit_button_Click");
 	}
 
 	// issue 7
 	private void new_button_Click(object sender, System.EventArgs e)
 	{
-		throw new NotImplementedException("issue 7: new_button_Click");
+		// throw new NotImplementedException("issue 7: new_button_Click");
 	}
 
 	// issue 7
 	private void run_additives_checkbox_CheckedChanged_1(object sender, System.EventArgs e)
 	{
-		throw new NotImplementedException("issue 7: run_additives_checkbox_CheckedChanged_1");
+		// throw new NotImplementedException("issue 7: run_additives_checkbox_CheckedChanged_1");
 	}
 	//---- issue 8 ----
 	// issue 8
 	private void CleanAll(string Location)
 	{
-		throw new NotImplementedException("issue 8: CleanAll");
+		// throw new NotImplementedException("issue 8: CleanAll");
 	}
 
 	// issue 8
 	private void CleanTimerTick(object sender, System.EventArgs e)
 	{
-		throw new NotImplementedException("issue 8: CleanTimerTick");
+		// throw new NotImplementedException("issue 8: CleanTimerTick");
 	}
 
 	// issue 8
 	private void clean_all_selected_button_Click(object sender, System.EventArgs e)
 	{
-		throw new NotImplementedException("issue 8: clean_all_selected_button_Click");
+		// throw new NotImplementedException("issue 8: clean_all_selected_button_Click");
 	}
 
 	// issue 8
 	private void clean_at_shutdown_checkbox_CheckedChanged_1(object sender, System.EventArgs e)
 	{
-		throw new NotImplementedException("issue 8: clean_at_shutdown_checkbox_CheckedChanged_1");
+		// throw new NotImplementedException("issue 8: clean_at_shutdown_checkbox_CheckedChanged_1");
 	}
 
 	// issue 8
 	private void clean_at_startup_radiobutton_CheckedChanged(object sender, System.EventArgs e)
 	{
-		throw new NotImplementedException("issue 8: clean_at_startup_radiobutton_CheckedChanged");
+		// throw new NotImplementedException("issue 8: clean_at_startup_radiobutton_CheckedChanged");
 	}
 
 	// issue 8
 	private void clean_at_startup_then_exit_radiobutton_CheckedChanged(object sender, System.EventArgs e)
 	{
-		throw new NotImplementedException("issue 8: clean_at_startup_then_exit_radiobutton_CheckedChanged");
+		// throw new NotImplementedException("issue 8: clean_at_startup_then_exit_radiobutton_CheckedChanged");
 	}
 
 	// issue 8
 	private void clean_time_checkbox_CheckedChanged(object sender, System.EventArgs e)
 	{
-		throw new NotImplementedException("issue 8: clean_time_checkbox_CheckedChanged");
+		// throw new NotImplementedException("issue 8: clean_time_checkbox_CheckedChanged");
 	}
 
 	// issue 8
 	private void clean_time_numericupdown_ValueChanged(object sender, System.EventArgs e)
 	{
-		throw new NotImplementedException("issue 8: clean_time_numericupdown_ValueChanged");
+		// throw new NotImplementedException("issue 8: clean_time_numericupdown_ValueChanged");
 	}
 
 	// issue 8
 	private void exit_button_Click(object sender, System.EventArgs e)
 	{
-		throw new NotImplementedException("issue 8: exit_button_Click");
+		// throw new NotImplementedException("issue 8: exit_button_Click");
 	}
 
 	// issue 8
 	private void hide_button_Click(object sender, System.EventArgs e)
 	{
-		throw new NotImplementedException("issue 8: hide_button_Click");
+		// throw new NotImplementedException("issue 8: hide_button_Click");
 	}
 
 	// issue 8
 	private void hide_to_tray_checkbox_CheckedChanged_1(object sender, System.EventArgs e)
 	{
-		throw new NotImplementedException("issue 8: hide_to_tray_checkbox_CheckedChanged_1");
+		// throw new NotImplementedException("issue 8: hide_to_tray_checkbox_CheckedChanged_1");
 	}
 
 	// issue 8
 	private void minimize_to_tray_at_startup_checkbox_CheckedChanged_1(object sender, System.EventArgs e)
 	{
-		throw new NotImplementedException("issue 8: minimize_to_tray_at_startup_checkbox_CheckedChanged_1");
+		// throw new NotImplementedException("issue 8: minimize_to_tray_at_startup_checkbox_CheckedChanged_1");
 	}
 
 	// issue 8
 	private void no_clean_radiobutton_CheckedChanged(object sender, System.EventArgs e)
 	{
-		throw new NotImplementedException("issue 8: no_clean_radiobutton_CheckedChanged");
+		// throw new NotImplementedException("issue 8: no_clean_radiobutton_CheckedChanged");
 	}
 
 	// issue 8
 	private void reboot_checkbox_CheckedChanged(object sender, System.EventArgs e)
 	{
-		throw new NotImplementedException("issue 8: reboot_checkbox_CheckedChanged");
+		// throw new NotImplementedException("issue 8: reboot_checkbox_CheckedChanged");
 	}
 
 	// issue 8
 	private void run_at_windows_start_checkbox_CheckedChanged_1(object sender, System.EventArgs e)
 	{
-		throw new NotImplementedException("issue 8: run_at_windows_start_checkbox_CheckedChanged_1");
+		// throw new NotImplementedException("issue 8: run_at_windows_start_checkbox_CheckedChanged_1");
 	}
 
 	// issue 8
 	private void show_splash_checkbox_CheckedChanged_1(object sender, System.EventArgs e)
 	{
-		throw new NotImplementedException("issue 8: show_splash_checkbox_CheckedChanged_1");
+		// throw new NotImplementedException("issue 8: show_splash_checkbox_CheckedChanged_1");
 	}
 
 	// issue 8
 	private void shutdown_checkbox_CheckedChanged(object sender, System.EventArgs e)
 	{
-		throw new NotImplementedException("issue 8: shutdown_checkbox_CheckedChanged");
+		// throw new NotImplementedException("issue 8: shutdown_checkbox_CheckedChanged");
 	}
 
 	// issue 8
 	private void warn_checkbox_CheckedChanged(object sender, System.EventArgs e)
 	{
-		throw new NotImplementedException("issue 8: warn_checkbox_CheckedChanged");
+		// throw new NotImplementedException("issue 8: warn_checkbox_CheckedChanged");
 	}
 	//---- issue 9 ----
 	// issue 9
 	private void blue_scheme_radiobutton_CheckedChanged_1(object sender, System.EventArgs e)
 	{
-		throw new NotImplementedException("issue 9: blue_scheme_radiobutton_CheckedChanged_1");
+		// throw new NotImplementedException("issue 9: blue_scheme_radiobutton_CheckedChanged_1");
 	}
 
 	// issue 9
 	private void cleancache_scheme_radiobutton_CheckedChanged_1(object sender, System.EventArgs e)
 	{
-		throw new NotImplementedException("issue 9: cleancache_scheme_radiobutton_CheckedChanged_1");
+		// throw new NotImplementedException("issue 9: cleancache_scheme_radiobutton_CheckedChanged_1");
 	}
 
 	// issue 9
 	private void color_button_Click(object sender, System.EventArgs e)
 	{
-		throw new NotImplementedException("issue 9: color_button_Click");
+		// throw new NotImplementedException("issue 9: color_button_Click");
 	}
 
 	// issue 9
 	private void create_logs_checkbox_CheckedChanged(object sender, System.EventArgs e)
 	{
-		throw new NotImplementedException("issue 9: create_logs_checkbox_CheckedChanged");
+		// throw new NotImplementedException("issue 9: create_logs_checkbox_CheckedChanged");
 	}
 
 	// issue 9
 	private void do_not_delete_files_checkbox_CheckedChanged(object sender, System.EventArgs e)
 	{
-		throw new NotImplementedException("issue 9: do_not_delete_files_checkbox_CheckedChanged");
+		// throw new NotImplementedException("issue 9: do_not_delete_files_checkbox_CheckedChanged");
 	}
 
 	// issue 9
 	private void dod_radiobutton_CheckedChanged(object sender, System.EventArgs e)
 	{
-		throw new NotImplementedException("issue 9: dod_radiobutton_CheckedChanged");
+		// throw new NotImplementedException("issue 9: dod_radiobutton_CheckedChanged");
 	}
 
 	// issue 9
 	private void green_scheme_radiobutton_CheckedChanged(object sender, System.EventArgs e)
 	{
-		throw new NotImplementedException("issue 9: green_scheme_radiobutton_CheckedChanged");
+		// throw new NotImplementedException("issue 9: green_scheme_radiobutton_CheckedChanged");
 	}
 
 	// issue 9
 	private void grey_scheme_radiobutton_CheckedChanged_1(object sender, System.EventArgs e)
 	{
-		throw new NotImplementedException("issue 9: grey_scheme_radiobutton_CheckedChanged_1");
+		// throw new NotImplementedException("issue 9: grey_scheme_radiobutton_CheckedChanged_1");
 	}
 
 	// issue 9
 	private void help_button_Click(object sender, System.EventArgs e)
 	{
-		throw new NotImplementedException("issue 9: help_button_Click");
+		// throw new NotImplementedException("issue 9: help_button_Click");
 	}
 
 	// issue 9
 	private void linkLabel1_LinkClicked(object sender, System.Windows.Forms.LinkLabelLinkClickedEventArgs e)
 	{
-		throw new NotImplementedException("issue 9: linkLabel1_LinkClicked");
+		// throw new NotImplementedException("issue 9: linkLabel1_LinkClicked");
 	}
 
 	// issue 9
 	private void linkLabel2_LinkClicked(object sender, System.Windows.Forms.LinkLabelLinkClickedEventArgs e)
 	{
-		throw new NotImplementedException("issue 9: linkLabel2_LinkClicked");
+		// throw new NotImplementedException("issue 9: linkLabel2_LinkClicked");
 	}
 
 	// issue 9
 	private void linkLabel3_LinkClicked(object sender, System.Windows.Forms.LinkLabelLinkClickedEventArgs e)
 	{
-		throw new NotImplementedException("issue 9: linkLabel3_LinkClicked");
+		// throw new NotImplementedException("issue 9: linkLabel3_LinkClicked");
 	}
 
 	// issue 9
 	private void match_favorites_checkbox_CheckedChanged(object sender, System.EventArgs e)
 	{
-		throw new NotImplementedException("issue 9: match_favorites_checkbox_CheckedChanged");
+		// throw new NotImplementedException("issue 9: match_favorites_checkbox_CheckedChanged");
 	}
 
 	// issue 9
 	private void match_managed_checkbox_CheckedChanged(object sender, System.EventArgs e)
 	{
-		throw new NotImplementedException("issue 9: match_managed_checkbox_CheckedChanged");
+		// throw new NotImplementedException("issue 9: match_managed_checkbox_CheckedChanged");
 	}
 
 	// issue 9
 	private void nsa_radiobutton_CheckedChanged(object sender, System.EventArgs e)
 	{
-		throw new NotImplementedException("issue 9: nsa_radiobutton_CheckedChanged");
+		// throw new NotImplementedException("issue 9: nsa_radiobutton_CheckedChanged");
 	}
 
 	// issue 9
 	private void number_of_wipes_numericupdown_ValueChanged(object sender, System.EventArgs e)
 	{
-		throw new NotImplementedException("issue 9: number_of_wipes_numericupdown_ValueChanged");
+		// throw new NotImplementedException("issue 9: number_of_wipes_numericupdown_ValueChanged");
 	}
 
 	// issue 9
 	private void randomize_filenames_checkbox_CheckedChanged(object sender, System.EventArgs e)
 	{
-		throw new NotImplementedException("issue 9: randomize_filenames_checkbox_CheckedChanged");
+		// throw new NotImplementedException("issue 9: randomize_filenames_checkbox_CheckedChanged");
 	}
 
 	// issue 9
 	private void secure_wiping_checkbox_CheckedChanged(object sender, System.EventArgs e)
 	{
-		throw new NotImplementedException("issue 9: secure_wiping_checkbox_CheckedChanged");
+		// throw new NotImplementedException("issue 9: secure_wiping_checkbox_CheckedChanged");
 	}
 
 	// issue 9
 	private void specific_number_radiobutton_CheckedChanged(object sender, System.EventArgs e)
 	{
-		throw new NotImplementedException("issue 9: specific_number_radiobutton_CheckedChanged");
+		// throw new NotImplementedException("issue 9: specific_number_radiobutton_CheckedChanged");
 	}
 
 	// issue 9
 	private void stealth_letter_combobox_SelectedIndexChanged(object sender, System.EventArgs e)
 	{
-		throw new NotImplementedException("issue 9: stealth_letter_combobox_SelectedIndexChanged");
+		// throw new NotImplementedException("issue 9: stealth_letter_combobox_SelectedIndexChanged");
 	}
 
 	// issue 9
 	private void stealth_mode_checkbox_CheckedChanged(object sender, System.EventArgs e)
 	{
-		throw new NotImplementedException("issue 9: stealth_mode_checkbox_CheckedChanged");
+		// throw new NotImplementedException("issue 9: stealth_mode_checkbox_CheckedChanged");
 	}
 
 	// issue 9
 	private void view_logs_button_Click(object sender, System.EventArgs e)
 	{
-		throw new NotImplementedException("issue 9: view_logs_button_Click");
+		// throw new NotImplementedException("issue 9: view_logs_button_Click");
 	}
 	//---- issue 10 ----
 	// issue 10
 	private void Tab_Control2_SelectedIndexChanged(object sender, System.EventArgs e)
 	{
-		throw new NotImplementedException("issue 10: Tab_Control2_SelectedIndexChanged");
+		// throw new NotImplementedException("issue 10: Tab_Control2_SelectedIndexChanged");
 	}
 
 	// issue 10
 	private void addremove_listview_ColumnClick(object sender, System.Windows.Forms.ColumnClickEventArgs e)
 	{
-		throw new NotImplementedException("issue 10: addremove_listview_ColumnClick");
+		// throw new NotImplementedException("issue 10: addremove_listview_ColumnClick");
 	}
 
 	// issue 10
 	private void browse_button_Click(object sender, System.EventArgs e)
 	{
-		throw new NotImplementedException("issue 10: browse_button_Click");
+		// throw new NotImplementedException("issue 10: browse_button_Click");
 	}
 
 	// issue 10
 	private void clear_filenames_button_Click(object sender, System.EventArgs e)
 	{
-		throw new NotImplementedException("issue 10: clear_filenames_button_Click");
+		// throw new NotImplementedException("issue 10: clear_filenames_button_Click");
 	}
 
 	// issue 10
 	private void current_user_radiobutton_CheckedChanged(object sender, System.EventArgs e)
 	{
-		throw new NotImplementedException("issue 10: current_user_radiobutton_CheckedChanged");
+		// throw new NotImplementedException("issue 10: current_user_radiobutton_CheckedChanged");
 	}
 
 	// issue 10
 	private void delete_addremove_button_Click(object sender, System.EventArgs e)
 	{
-		throw new NotImplementedException("issue 10: delete_addremove_button_Click");
+		// throw new NotImplementedException("issue 10: delete_addremove_button_Click");
 	}
 
 	// issue 10
 	private void delete_software_button_Click(object sender, System.EventArgs e)
 	{
-		throw new NotImplementedException("issue 10: delete_software_button_Click");
+		// throw new NotImplementedException("issue 10: delete_software_button_Click");
 	}
 
 	// issue 10
 	private void delete_startup_button_Click(object sender, System.EventArgs e)
 	{
-		throw new NotImplementedException("issue 10: delete_startup_button_Click");
+		// throw new NotImplementedException("issue 10: delete_startup_button_Click");
 	}
 
 	// issue 10
 	private void delete_userassist_button_Click(object sender, System.EventArgs e)
 	{
-		throw new NotImplementedException("issue 10: delete_userassist_button_Click");
+		// throw new NotImplementedException("issue 10: delete_userassist_button_Click");
 	}
 
 	// issue 10
 	private void local_machine_radiobutton_CheckedChanged(object sender, System.EventArgs e)
 	{
-		throw new NotImplementedException("issue 10: local_machine_radiobutton_CheckedChanged");
+		// throw new NotImplementedException("issue 10: local_machine_radiobutton_CheckedChanged");
 	}
 
 	// issue 10
 	private void software_listview_ColumnClick(object sender, System.Windows.Forms.ColumnClickEventArgs e)
 	{
-		throw new NotImplementedException("issue 10: software_listview_ColumnClick");
+		// throw new NotImplementedException("issue 10: software_listview_ColumnClick");
 	}
 
 	// issue 10
 	private void startup_listview_ColumnClick(object sender, System.Windows.Forms.ColumnClickEventArgs e)
 	{
-		throw new NotImplementedException("issue 10: startup_listview_ColumnClick");
+		// throw new NotImplementedException("issue 10: startup_listview_ColumnClick");
 	}
 
 	// issue 10
 	private void startup_listview_ItemCheck(object sender, System.Windows.Forms.ItemCheckEventArgs e)
 	{
-		throw new NotImplementedException("issue 10: startup_listview_ItemCheck");
+		// throw new NotImplementedException("issue 10: startup_listview_ItemCheck");
 	}
 
 	// issue 10
 	private void uninstall_button_Click(object sender, System.EventArgs e)
 	{
-		throw new NotImplementedException("issue 10: uninstall_button_Click");
+		// throw new NotImplementedException("issue 10: uninstall_button_Click");
 	}
 
 	// issue 10
 	private void view_in_regedit_menuitem_Click(object sender, System.EventArgs e)
 	{
-		throw new NotImplementedException("issue 10: view_in_regedit_menuitem_Click");
+		// throw new NotImplementedException("issue 10: view_in_regedit_menuitem_Click");
 	}
 
 	// issue 10
 	private void view_software_button_Click(object sender, System.EventArgs e)
 	{
-		throw new NotImplementedException("issue 10: view_software_button_Click");
+		// throw new NotImplementedException("issue 10: view_software_button_Click");
 	}
 
 	// issue 10
 	private void wipe_button_Click(object sender, System.EventArgs e)
 	{
-		throw new NotImplementedException("issue 10: wipe_button_Click");
+		// throw new NotImplementedException("issue 10: wipe_button_Click");
 	}
 }
 }

@@ -33,9 +33,11 @@ namespace Heyes.GetOpt
 		{
 			Args.Clear();
 			defined.Clear();
-			foreach (string arg in args)
+			for (int index = 0; index < args.Length; index++)
 			{
-				if (arg.Length > 1 && (arg[0] == '/' || arg[0] == '-'))
+				// argv[0], the program itself, is never a switch
+				string arg = args[index];
+				if (index > 0 && arg.Length > 1 && (arg[0] == '/' || arg[0] == '-'))
 				{
 					string name = arg.Substring(1);
 					if (opts.Contains(name) == false)

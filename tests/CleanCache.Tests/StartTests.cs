@@ -1,0 +1,36 @@
+using System.IO;
+using Microsoft.Win32;
+using Xunit;
+
+namespace CleanCache.Tests
+{
+	public class StartTests
+	{
+		[Fact]
+		public void FirstStartCreatesKeysAndASecondKeepsWhatTheFirstSaved()
+		{
+			using (var box = new Sandbox())
+			{
+				Assert.Equal(0, box.Start("/e"));
+				Assert.Equal(0, box.Option("First Run"));
+				Assert.Equal(System.AppDomain.CurrentDomain.BaseDirectory.TrimEnd('/'), box.Get(Sandbox.MainKey + @"\Options", "Install Path", true));
+				foreach (string key in new[] { "Saved Cookies", "Saved URLs", "Firefox", "Mozilla", "Firefox Profiles", "Mozilla Profiles", @"Opera\Options" })
+					Assert.True(box.KeyExists(Sandbox.MainKey + "\\" + key), key);
+
+				box.SetOption("Warn Before Manual Clean", 1);
+				Assert.Equal(0, box.Start("/e"));
+				Assert.Equal(1, box.Option("Warn Before Manual Clean"));
+			}
+		}
+
+		[Fact]
+		public void MainWindowRestoresTheSavedOptions()
+		{
+			Session.Box.SetOption("Clean Cookies", 1);
+			Form1 form = Session.OpenMainWindow();
+			Assert.True(Sandbox.Field<System.Windows.Forms.CheckBox>(form, "clean_cookies_checkbox").Checked);
+			Assert.Equal(10, Sandbox.Field<System.Windows.Forms.TabControl>(form, "tabControl1").TabCount);
+			Assert.Equal(24, Sandbox.Field<System.Windows.Forms.ContextMenu>(form, "m_menu").MenuItems.Count);
+		}
+	}
+}
