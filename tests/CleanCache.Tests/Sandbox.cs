@@ -34,8 +34,8 @@ namespace CleanCache.Tests
 		public string Local { get { return Path.Combine(User, "Local Settings"); } }
 		public string AppData { get { return Path.Combine(User, "Application Data"); } }
 
-		/// <summary>Runs stubs/start with the switches; the exit code, output in Output.</summary>
-		public int Start(params string[] args)
+		/// <summary>Starts stubs/start with the switches and leaves it running.</summary>
+		public Process Launch(params string[] args)
 		{
 			var info = new ProcessStartInfo("bash", "\"" + Path.Combine(Repo, "stubs", "start") + "\" " + string.Join(" ", args));
 			info.UseShellExecute = false;
@@ -45,7 +45,13 @@ namespace CleanCache.Tests
 			info.EnvironmentVariables["MONO_REGISTRY_PATH"] = Registry;
 			info.EnvironmentVariables["CLEANCACHE_WINDOWS"] = Windows;
 			info.EnvironmentVariables["CLEANCACHE_EXE"] = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "CleanCache.exe");
-			using (var process = Process.Start(info))
+			return Process.Start(info);
+		}
+
+		/// <summary>Runs stubs/start with the switches; the exit code, output in Output.</summary>
+		public int Start(params string[] args)
+		{
+			using (var process = Launch(args))
 			{
 				var error = process.StandardError.ReadToEndAsync();
 				Output = process.StandardOutput.ReadToEnd();

@@ -1,4 +1,5 @@
 using System.IO;
+using System.Threading;
 using Microsoft.Win32;
 using Xunit;
 
@@ -20,6 +21,15 @@ namespace CleanCache.Tests
 				box.SetOption("Warn Before Manual Clean", 1);
 				Assert.Equal(0, box.Start("/e"));
 				Assert.Equal(1, box.Option("Warn Before Manual Clean"));
+
+				// a second start while one runs exits
+				using (var first = box.Launch())
+				{
+					Thread.Sleep(5000);
+					Assert.False(first.HasExited);
+					Assert.Equal(0, box.Start());
+					first.Kill();
+				}
 			}
 		}
 
