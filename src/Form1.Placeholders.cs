@@ -335,53 +335,6 @@ public partial class Form1 : System.Windows.Forms.Form
 	{
 		// throw new NotImplementedException("issue 4: mozilla_set_profile_button_Click");
 	}
-	//---- issue 7 ----
-	// issue 7
-	private void RunCheckedAdditives()
-	{
-	}
-
-	// issue 7
-	private void AdditivesTabSelected()
-	{
-		// throw new NotImplementedException("issue 7: AdditivesTabSelected");
-	}
-
-	// issue 7
-	private void WriteExistingAdditivesToRegistry()
-	{
-		// throw new NotImplementedException("issue 7: WriteExistingAdditivesToRegistry");
-	}
-
-	// issue 7
-	private void additives_clean_button_Click(object sender, System.EventArgs e)
-	{
-		// throw new NotImplementedException("issue 7: additives_clean_button_Click");
-	}
-
-	// issue 7
-	private void delete_button_Click(object sender, System.EventArgs e)
-	{
-		// throw new NotImplementedException("issue 7: delete_button_Click");
-	}
-
-	// issue 7
-	private void edit_button_Click(object sender, System.EventArgs e)
-	{
-		// throw new NotImplementedException("issue 7: edit_button_Click");
-	}
-
-	// issue 7
-	private void new_button_Click(object sender, System.EventArgs e)
-	{
-		// throw new NotImplementedException("issue 7: new_button_Click");
-	}
-
-	// issue 7
-	private void run_additives_checkbox_CheckedChanged_1(object sender, System.EventArgs e)
-	{
-		// throw new NotImplementedException("issue 7: run_additives_checkbox_CheckedChanged_1");
-	}
 	//---- issue 8 ----
 	// issue 8
 	private void CleanAll(string Location)
