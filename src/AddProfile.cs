@@ -444,7 +444,7 @@ namespace CleanCache
 						DirectoryInfo [] dirs2 = di2.GetDirectories();
 						foreach (DirectoryInfo di3 in dirs2)
 						{
-							string [] names = di3.FullName.Split(Convert.ToChar("\\"));
+							string [] names = di3.FullName.Split(Convert.ToChar("\\"), '/');
 							MainKey.SetValue(names[names.Length - 2], di3.FullName);
 							CreateProfile(names[names.Length - 2], di3.FullName);
 						}
@@ -638,7 +638,7 @@ namespace CleanCache
 							// "x1.slt", so Length - 2 gives "default". Several folders under one
 							// parent share that name, and the last one enumerated becomes the
 							// stored value.
-							string [] names = di3.FullName.Split(Convert.ToChar("\\"));
+							string [] names = di3.FullName.Split(Convert.ToChar("\\"), '/');
 							MainKey.SetValue(names[names.Length - 2], di3.FullName);
 							CreateProfile(names[names.Length - 2], di3.FullName);
 						}

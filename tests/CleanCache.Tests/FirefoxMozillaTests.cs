@@ -1,0 +1,218 @@
+using System.Diagnostics;
+using System.IO;
+using System.Windows.Forms;
+using Xunit;
+
+namespace CleanCache.Tests
+{
+	public class FirefoxMozillaTests
+	{
+		static readonly Sandbox Box = Session.Box;
+		const string Cookies = "# Netscape HTTP Cookie File\n.keep4.com\tTRUE\t/\tFALSE\t0\tn\tv\nwww.drop4.com\tFALSE\t/\tFALSE\t0\tn\tv\n";
+		const string KeptLogin = "#2c\n.\nhttp://keep4.com\nuser\n~u\n*pass\n~p\n.\n";
+		const string Rdf = "<RDF:RDF>\n<RDF:Seq RDF:about=\"nc:urlbar-history\">\n<RDF:li>http://typed4.com/</RDF:li>\n</RDF:Seq>\n</RDF:RDF>\n";
+
+		static string Firefox(string name) { return Path.Combine(Box.AppData, "Mozilla", "Firefox", "Profiles", name); }
+		static string Mozilla(string name) { return Path.Combine(Box.AppData, "Mozilla", "Profiles", name, "s4.slt"); }
+		static string Key(string browser, string profile) { return Sandbox.MainKey + "\\" + browser + "\\" + profile; }
+
+		/// <summary>A profile folder with every item the pages clean.</summary>
+		static string Seed(string dir, string signons)
+		{
+			foreach (string file in new[] { "Cache/a.tmp", "Cache/b/c.tmp", "history.dat", "formhistory.dat", "downloads.rdf" })
+				Box.MakeFile(Path.Combine(dir, file));
+			Box.MakeFile(Path.Combine(dir, "cookies.txt"), Cookies);
+			Box.MakeFile(Path.Combine(dir, signons), KeptLogin + "http://drop4.com\nuser\n~u\n*pass\n~p\n.\n");
+			Box.MakeFile(Path.Combine(dir, "localstore.rdf"), Rdf);
+			return dir;
+		}
+
+		static CheckBox Tick(Form1 form, string name) { return Sandbox.Field<CheckBox>(form, name); }
+		static ListBox List(Form1 form, string browser) { return Sandbox.Field<ListBox>(form, browser + "_profiles_listbox"); }
+
+		[Fact]
+		public void ProfileListsShowTheFoldersAndKeepEachProfilesOptions()
+		{
+			Directory.CreateDirectory(Firefox("ff4a"));
+			Directory.CreateDirectory(Firefox("ff4b"));
+			Directory.CreateDirectory(Mozilla("moz4"));
+			Form1 form = Session.OpenMainWindow();
+			Assert.Contains("ff4a", List(form, "firefox").Items.Names());
+			Assert.Contains("ff4b", List(form, "firefox").Items.Names());
+			Assert.Contains("moz4", List(form, "mozilla").Items.Names());
+			Assert.EndsWith("s4.slt", (string)Box.Get(Key("Mozilla", "moz4") + "\\Options", "Path"));
+
+			List(form, "firefox").SelectedItem = "ff4a";
+			Tick(form, "clean_firefox_cookies_checkbox").Checked = true;
+			Sandbox.Click(form, "FirefoxOptionChanged");
+			List(form, "firefox").SelectedItem = "ff4b";
+			Assert.False(Tick(form, "clean_firefox_cookies_checkbox").Checked);
+			List(form, "firefox").SelectedItem = "ff4a";
+			Assert.True(Tick(form, "clean_firefox_cookies_checkbox").Checked);
+
+			List(form, "mozilla").SelectedItem = "moz4";
+			Tick(form, "mozilla_close_checkbox").Checked = true;
+			Sandbox.Field<NumericUpDown>(form, "mozilla_delay_numericupdown").Value = 7;
+			Sandbox.Call(form, "SaveMozillaOptions");
+
+			Form1 again = Session.OpenMainWindow();
+			List(again, "firefox").SelectedItem = "ff4a";
+			List(again, "mozilla").SelectedItem = "moz4";
+			Assert.True(Tick(again, "clean_firefox_cookies_checkbox").Checked);
+			Assert.True(Tick(again, "mozilla_close_checkbox").Checked);
+			Assert.True(Sandbox.Field<bool>(again, "CleanAtMozillaShutdown"));
+			Assert.Equal(7, Sandbox.Field<NumericUpDown>(again, "mozilla_delay_numericupdown").Value);
+		}
+
+		[Fact]
+		public void CleanCheckedItemsEmptiesTheSelectedProfileAndKeepsSavedCookiesAndLogins()
+		{
+			string a = Seed(Firefox("ff4c"), "signons.txt"), b = Seed(Firefox("ff4d"), "signons.txt"), m = Seed(Mozilla("moz4c"), "1234.s");
+			Form1 form = Session.OpenMainWindow();
+			Microsoft.Win32.Registry.CurrentUser.OpenSubKey(Key("Firefox", "ff4c") + "\\Saved Cookies", true).SetValue("keep4.com", 0);
+			Microsoft.Win32.Registry.CurrentUser.OpenSubKey(Key("Firefox", "ff4c") + "\\Saved Logins", true).SetValue("http://keep4.com", 0);
+			foreach (string browser in new[] { "firefox", "mozilla" })
+			{
+				List(form, browser).SelectedItem = browser == "firefox" ? "ff4c" : "moz4c";
+				foreach (string item in new[] { "cache", "history", "cookies", "autocomplete", "password", "download" })
+					Tick(form, "clean_" + browser + "_" + item + "_checkbox").Checked = true;
+				Sandbox.Click(form, "clean_" + browser + "_checked_items_button_Click");
+			}
+
+			foreach (string dir in new[] { a, m })
+			{
+				Assert.Empty(Directory.GetFiles(Path.Combine(dir, "Cache"), "*", SearchOption.AllDirectories));
+				foreach (string file in new[] { "history.dat", "formhistory.dat", "downloads.rdf" })
+					Assert.False(File.Exists(Path.Combine(dir, file)), file);
+				Assert.Equal(Rdf, File.ReadAllText(Path.Combine(dir, "localstore.rdf")));
+			}
+			Assert.Equal("# Netscape HTTP Cookie File\n.keep4.com\tTRUE\t/\tFALSE\t0\tn\tv\n", File.ReadAllText(Path.Combine(a, "cookies.txt")));
+			Assert.Equal(KeptLogin, File.ReadAllText(Path.Combine(a, "signons.txt")));
+			Assert.False(File.Exists(Path.Combine(m, "cookies.txt")));
+			Assert.False(File.Exists(Path.Combine(m, "1234.s")));
+			Assert.Equal(Cookies, File.ReadAllText(Path.Combine(b, "cookies.txt")));
+			Assert.True(File.Exists(Path.Combine(b, "Cache", "a.tmp")));
+
+			Tick(form, "clean_mozilla_typed_urls_checkbox").Checked = true;
+			Sandbox.Click(form, "clean_mozilla_checked_items_button_Click");
+			Assert.Equal(Rdf.Replace("<RDF:li>http://typed4.com/</RDF:li>\n", ""), File.ReadAllText(Path.Combine(m, "localstore.rdf")));
+		}
+
+		[Fact]
+		public void SwitchesCleanTheTickedItemsSavedForTheProfiles()
+		{
+			using (var box = new Sandbox())
+			{
+				box.Start("/e");
+				string firefox = Path.Combine(box.AppData, "Mozilla", "Firefox", "Profiles", "p"), mozilla = Path.Combine(box.AppData, "Mozilla", "Profiles", "q", "r.slt");
+				box.MakeFile(Path.Combine(firefox, "history.dat"));
+				box.MakeFile(Path.Combine(mozilla, "downloads.rdf"));
+				box.Start("/e");
+				box.Set(Sandbox.MainKey + @"\Firefox\p\Options", "Clean History", 1);
+				box.Set(Sandbox.MainKey + @"\Mozilla\q\Options", "Clean Download History", 1);
+				Assert.Equal(0, box.Start("/f", "/m", "/e"));
+				Assert.False(File.Exists(Path.Combine(firefox, "history.dat")));
+				Assert.False(File.Exists(Path.Combine(mozilla, "downloads.rdf")));
+			}
+		}
+
+		[Fact]
+		public void ManageProfilesAddsAndDeletesAProfile()
+		{
+			string folder = Path.Combine(Box.Drive, "Added4");
+			Directory.CreateDirectory(Path.Combine(folder, "moz4added", "x1.slt"));
+			Form1 form = Session.OpenMainWindow();
+
+			var add = new AddProfile { BrowserName = "Mozilla" };
+			add.Show();
+			Sandbox.Field<TextBox>(add, "profile_path_textbox").Text = folder;
+			Sandbox.Click(add, "accept_button_Click");
+			add.Close();
+			Sandbox.Call(form, "FillProfileList", List(form, "mozilla"), "Mozilla");
+			Assert.Contains("moz4added", List(form, "mozilla").Items.Names());
+
+			var manage = new ManageProfiles { BrowserName = "Mozilla" };
+			manage.Show();
+			foreach (ListViewItem item in Sandbox.Field<ListView>(manage, "profiles_listview").Items)
+				item.Checked = item.SubItems[1].Text == "moz4added";
+			Sandbox.Click(manage, "delete_button_Click");
+			manage.Close();
+			Sandbox.Call(form, "FillProfileList", List(form, "mozilla"), "Mozilla");
+			Assert.DoesNotContain("moz4added", List(form, "mozilla").Items.Names());
+		}
+
+		[Fact]
+		public void ManageCookiesAndLoginsMoveSitesBetweenTheLists()
+		{
+			string dir = Seed(Firefox("ff4e"), "signons.txt");
+			Session.OpenMainWindow();
+			FirefoxCookies.Profile = FirefoxLogins.Profile = "ff4e";
+			FirefoxCookies.Path = FirefoxLogins.Path = dir;
+			FirefoxCookies.Browser = FirefoxLogins.Browser = "Firefox";
+
+			var cookies = new FirefoxCookies();
+			cookies.Show();
+			ListBox delete = Sandbox.Field<ListBox>(cookies, "delete_cookies_listbox"), save = Sandbox.Field<ListBox>(cookies, "save_cookies_listbox");
+			Assert.Equal(new[] { "keep4.com", "www.drop4.com" }, delete.Items.Names());
+			delete.SelectedItem = "keep4.com";
+			Sandbox.Click(cookies, "save_cookie_button_Click");
+			Assert.Equal(new[] { "keep4.com" }, save.Items.Names());
+			Assert.Equal(new[] { "keep4.com" }, Box.ValueNames(Key("Firefox", "ff4e") + "\\Saved Cookies"));
+			Sandbox.Click(cookies, "delete_all_cookies_button_Click");
+			Assert.Empty(Box.ValueNames(Key("Firefox", "ff4e") + "\\Saved Cookies"));
+			Assert.Equal(2, delete.Items.Count);
+			cookies.Close();
+
+			var logins = new FirefoxLogins();
+			logins.Show();
+			Sandbox.Click(logins, "firefox_save_all_passwords_button_Click");
+			logins.Close();
+			Assert.Equal(2, Box.ValueNames(Key("Firefox", "ff4e") + "\\Saved Logins").Length);
+		}
+
+		[Fact]
+		public void BrowserCloseTimersCleanAfterTheBrowserAndTheDelay()
+		{
+			string dir = Seed(Firefox("ff4f"), "signons.txt");
+			Form1 form = Session.OpenMainWindow();
+			List(form, "firefox").SelectedItem = "ff4f";
+			Tick(form, "clean_firefox_history_checkbox").Checked = true;
+			Sandbox.Field<NumericUpDown>(form, "firefox_delay_numericupdown").Value = 2;
+			var start = Sandbox.Field<Timer>(form, "firefox_start_timer");
+			var exit = Sandbox.Field<Timer>(form, "firefox_exit_timer");
+			start.Start();
+
+			string fake = Path.Combine(Box.Root, "firefox");
+			File.Copy("/bin/sleep", fake, true);
+			using (Process browser = Process.Start(fake, "30"))
+			{
+				System.Threading.Thread.Sleep(300);
+				Sandbox.Click(form, "CheckForFirefox");
+				Assert.False(start.Enabled);
+				Assert.True(exit.Enabled);
+				Sandbox.Click(form, "FirefoxExit");
+				browser.Kill();
+				browser.WaitForExit();
+			}
+			Assert.True(File.Exists(Path.Combine(dir, "history.dat")));
+			Sandbox.Click(form, "FirefoxExit");
+			Assert.Equal(2000, exit.Interval);
+			Assert.True(File.Exists(Path.Combine(dir, "history.dat")));
+			Sandbox.Click(form, "FirefoxExit");
+			Assert.False(File.Exists(Path.Combine(dir, "history.dat")));
+			Assert.False(exit.Enabled);
+			Assert.True(start.Enabled);
+			start.Stop();
+		}
+	}
+
+	static class ListItems
+	{
+		public static string[] Names(this System.Collections.IList items)
+		{
+			var names = new string[items.Count];
+			items.CopyTo(names, 0);
+			return names;
+		}
+	}
+}
