@@ -261,12 +261,7 @@ public partial class Form1 : System.Windows.Forms.Form
 	//------------------------------------------------------
 	private void CheckForOpera(object sender, System.EventArgs e)
 	{
-		if (Process.GetProcessesByName("opera").Length > 0)
-		{
-			opera_start_timer.Stop();
-			opera_exit_timer.Interval = 1000;
-			opera_exit_timer.Start();
-		}
+		CheckForBrowser("opera", opera_start_timer, opera_exit_timer);
 	}
 
 	//------------------------------------------------------
@@ -279,16 +274,11 @@ public partial class Form1 : System.Windows.Forms.Form
 	//------------------------------------------------------
 	private void OperaExit(object sender, System.EventArgs e)
 	{
-		if (Process.GetProcessesByName("opera").Length > 0)
+		if (BrowserExited("opera", opera_exit_timer, opera_delay_numericupdown) == true)
 		{
-			return;
+			CleanAllCheckedOperaItems();
+			opera_start_timer.Start();
 		}
-
-		opera_exit_timer.Stop();
-		System.Threading.Thread.Sleep((int)opera_delay_numericupdown.Value * 1000);
-		CleanAllCheckedOperaItems();
-		opera_start_timer.Interval = 1000;
-		opera_start_timer.Start();
 	}
 } // end of class
 } // end of CleanCache namespace
