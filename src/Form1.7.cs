@@ -273,7 +273,10 @@ public partial class Form1 : System.Windows.Forms.Form
 		warn_checkbox.Checked = (GetOptionValue("Warn Before Manual Clean") == 1);
 		shutdown_checkbox.Checked = (GetOptionValue("Shutdown After Manual Clean") == 1);
 		reboot_checkbox.Checked = (GetOptionValue("Reboot After Manual Clean") == 1);
-		clean_time_numericupdown.Value = Math.Min(clean_time_numericupdown.Maximum, Math.Max(clean_time_numericupdown.Minimum, GetOptionValue("Clean Timer Minutes")));
+		if (GetOptionValue("Clean Timer Minutes") > 0)
+		{
+			clean_time_numericupdown.Value = Math.Min(clean_time_numericupdown.Maximum, GetOptionValue("Clean Timer Minutes"));
+		}
 		clean_time_checkbox.Checked = (GetOptionValue("Clean On Timer") == 1);
 		match_favorites_checkbox.Checked = (GetOptionValue("Match Cookies To Favorites") == 1);
 		match_managed_checkbox.Checked = (GetOptionValue("Match Cookies To Managed Sites") == 1);
@@ -292,7 +295,10 @@ public partial class Form1 : System.Windows.Forms.Form
 		{
 			specific_number_radiobutton.Checked = true;
 		}
-		number_of_wipes_numericupdown.Value = Math.Min(number_of_wipes_numericupdown.Maximum, Math.Max(number_of_wipes_numericupdown.Minimum, GetOptionValue("Number of Wiping Runs")));
+		if (GetOptionValue("Number of Wiping Runs") > 0)
+		{
+			number_of_wipes_numericupdown.Value = Math.Min(number_of_wipes_numericupdown.Maximum, GetOptionValue("Number of Wiping Runs"));
+		}
 		randomize_filenames_checkbox.Checked = (GetOptionValue("Randomize Filenames") == 1);
 		do_not_delete_files_checkbox.Checked = (GetOptionValue("Do Not Delete Files") == 1);
 
