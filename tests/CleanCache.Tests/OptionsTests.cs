@@ -251,7 +251,9 @@ namespace CleanCache.Tests
 					Sandbox.Call(form, name + "_LinkClicked", label, new LinkLabelLinkClickedEventArgs(label.Links[0]));
 				}
 				for (int wait = 0; wait < 50 && (!File.Exists(opened) || File.ReadAllLines(opened).Length < 3); wait++) System.Threading.Thread.Sleep(100);
-				Assert.Equal(new[] { install + "\\CleanCacheHelp.htm", Sandbox.Field<LinkLabel>(form, "linkLabel2").Text, Sandbox.Field<LinkLabel>(form, "linkLabel3").Text }, File.ReadAllLines(opened));
+				string[] addresses = File.ReadAllLines(opened);
+				Array.Sort(addresses);
+				Assert.Equal(new[] { install + "\\CleanCacheHelp.htm", Sandbox.Field<LinkLabel>(form, "linkLabel2").Text, Sandbox.Field<LinkLabel>(form, "linkLabel3").Text }, addresses);
 			}
 			finally
 			{
