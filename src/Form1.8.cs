@@ -14,11 +14,6 @@ namespace CleanCache
 
 public partial class Form1 : System.Windows.Forms.Form
 {
-	/// <summary>
-	/// Set when the watched browser has gone and the delay before cleaning is running.
-	/// </summary>
-	bool InternetExplorerClosed = false;
-
 	//------------------------------------------------------
 	//
 	// clean_button_Click
@@ -596,37 +591,17 @@ public partial class Form1 : System.Windows.Forms.Form
 	//------------------------------------------------------
 	private void CheckForInternetExplorer(object sender, System.EventArgs e)
 	{
-		if (Process.GetProcessesByName(AlternateBrowser).Length > 0)
-		{
-			ie_start_timer.Stop();
-			InternetExplorerClosed = false;
-			ie_exit_timer.Interval = 1000;
-			ie_exit_timer.Start();
-		}
+		CheckForBrowser(AlternateBrowser, ie_start_timer, ie_exit_timer);
 	}
 
 	private void InternetExplorerExit(object sender, System.EventArgs e)
 	{
-		if (Process.GetProcessesByName(AlternateBrowser).Length > 0)
+		if (BrowserExited(AlternateBrowser, ie_exit_timer, delay_numericupdown) == true)
 		{
-			InternetExplorerClosed = false;
-			ie_exit_timer.Interval = 1000;
-			return;
+			CleanInternetItems(ie_close_checkbox.Checked, oe_close_checkbox.Checked);
+			CleanAllCheckedWindowsItems("BrowserClose");
+			ie_start_timer.Start();
 		}
-
-		if (InternetExplorerClosed == false && delay_numericupdown.Value > 0)
-		{
-			InternetExplorerClosed = true;
-			ie_exit_timer.Interval = (int)delay_numericupdown.Value * 1000;
-			return;
-		}
-
-		ie_exit_timer.Stop();
-		InternetExplorerClosed = false;
-		CleanInternetItems(ie_close_checkbox.Checked, oe_close_checkbox.Checked);
-		CleanAllCheckedWindowsItems("BrowserClose");
-		ie_start_timer.Interval = 1000;
-		ie_start_timer.Start();
 	}
 } // end of class
 } // end of CleanCache namespace

@@ -1,6 +1,5 @@
 using System;
 using System.Collections;
-using System.Diagnostics;
 using System.IO;
 using System.Windows.Forms;
 
@@ -525,38 +524,6 @@ public partial class Form1 : System.Windows.Forms.Form
 			CleanAllCheckedMozillaItems();
 			mozilla_start_timer.Start();
 		}
-	}
-
-	private void CheckForBrowser(string ProcessName, Timer StartTimer, Timer ExitTimer)
-	{
-		if (Process.GetProcessesByName(ProcessName).Length > 0)
-		{
-			StartTimer.Stop();
-			ExitTimer.Interval = 500;
-			ExitTimer.Start();
-		}
-	}
-
-	/// <summary>
-	/// True, with ExitTimer stopped, once the browser has gone and the delay has passed; the
-	/// delay runs as one long tick of ExitTimer.
-	/// </summary>
-	private bool BrowserExited(string ProcessName, Timer ExitTimer, NumericUpDown Delay)
-	{
-		if (Process.GetProcessesByName(ProcessName).Length > 0)
-		{
-			ExitTimer.Interval = 500;
-			return false;
-		}
-
-		if (Delay.Value > 0 && ExitTimer.Interval == 500)
-		{
-			ExitTimer.Interval = (int)Delay.Value * 1000;
-			return false;
-		}
-
-		ExitTimer.Stop();
-		return true;
 	}
 } // end of class
 } // end of CleanCache namespace
