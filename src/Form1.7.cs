@@ -673,7 +673,7 @@ public partial class Form1 : System.Windows.Forms.Form
 					Runs = 1;
 				}
 
-				WipeFile(FileName, Method, Runs);
+				bool Wiped = WipeFile(FileName, Method, Runs);
 
 				if (randomize_filenames_checkbox.Checked == true)
 				{
@@ -683,7 +683,7 @@ public partial class Form1 : System.Windows.Forms.Form
 				if (DoNotDeleteFiles == true)
 				{
 					WriteLogEntry("Wiped " + FileName);
-					return true;
+					return Wiped;
 				}
 			}
 

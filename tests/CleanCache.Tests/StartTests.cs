@@ -42,5 +42,18 @@ namespace CleanCache.Tests
 			Assert.Equal(10, Sandbox.Field<System.Windows.Forms.TabControl>(form, "tabControl1").TabCount);
 			Assert.Equal(24, Sandbox.Field<System.Windows.Forms.ContextMenu>(form, "m_menu").MenuItems.Count);
 		}
+
+		[Fact]
+		public void MinimizeToTrayAtStartupHidesTheWindowAtItsFirstActivationOnly()
+		{
+			Session.Box.SetOption("Minimize To Tray At Startup", 1);
+			Form1 form = Session.OpenMainWindow();
+			Session.Box.SetOption("Minimize To Tray At Startup", 0);
+			Sandbox.Call(form, "OnActivated", System.EventArgs.Empty);
+			Assert.True(Sandbox.Field<bool>(form, "Minimized"));
+			Sandbox.SetField(form, "Minimized", false);
+			Sandbox.Call(form, "OnActivated", System.EventArgs.Empty);
+			Assert.False(Sandbox.Field<bool>(form, "Minimized"));
+		}
 	}
 }
