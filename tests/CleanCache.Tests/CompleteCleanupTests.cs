@@ -40,7 +40,7 @@ namespace CleanCache.Tests
 			string output = Captured(() => Sandbox.Click(form, "clean_all_selected_button_Click"));
 			Assert.Equal(1, Sandbox.Field<int>(form, "CleanCount"));
 			Assert.Equal("Complete cleanup 1 finished", LastStatus(form));
-			Assert.Equal(2, Sandbox.Field<ListView>(form, "listView1").Items.Count);
+			Assert.Equal("Complete cleanup 1 started", Sandbox.Field<ListView>(form, "listView1").Items[0].SubItems[1].Text);
 			Assert.Contains("ExitWindows: ShutDown", output);
 			Assert.Equal(1, Session.Box.Option("Shutdown After Manual Clean"));
 
