@@ -129,6 +129,23 @@ public partial class Form1 : System.Windows.Forms.Form
 
 	//------------------------------------------------------
 	//
+	// OnFormClosing
+	//
+	// Application.Exit and the end of the session close the
+	// window even when Form1_Closing hides it to the tray
+	//
+	//------------------------------------------------------
+	protected override void OnFormClosing(FormClosingEventArgs e)
+	{
+		if (e.CloseReason == CloseReason.ApplicationExitCall || e.CloseReason == CloseReason.WindowsShutDown)
+		{
+			e.Cancel = false;
+		}
+		base.OnFormClosing(e);
+	}
+
+	//------------------------------------------------------
+	//
 	// Options page: manual clean
 	//
 	//------------------------------------------------------

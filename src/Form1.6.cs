@@ -249,7 +249,7 @@ public partial class Form1 : System.Windows.Forms.Form
 	{
 		// With HideToTray set, closing the window only hides it and arms the browser start timers;
 		// e.Cancel keeps the form alive, so the program ends only through Exit_Click, the
-		// command-line exits or the end of the session.
+		// command-line exits or the end of the session (OnFormClosing lets those through).
 		if (HideToTray == true)
 		{
 			if (CleanAtIEShutdown == true) 
@@ -276,9 +276,6 @@ public partial class Form1 : System.Windows.Forms.Form
 				opera_start_timer.Start();
 			}
 
-			// ShowInTaskbar is cleared here but Show_Click and the tray double-click never set it
-			// back.
-			ShowInTaskbar = false;
 			Visible = false;
 
 			e.Cancel = true;

@@ -212,6 +212,7 @@ public partial class Form1 : System.Windows.Forms.Form
 		ManageProfiles.Button = Button;
 		ManageProfiles.Background = Background;
 		Dialog.ShowDialog();
+		Dialog.Dispose();
 		FillProfileList(ProfileList, BrowserName);
 	}
 
@@ -263,7 +264,9 @@ public partial class Form1 : System.Windows.Forms.Form
 		FirefoxLogins.Path = GetProfilePath(Browser, Profile);
 		FirefoxLogins.Browser = Browser;
 		FirefoxLogins.Button = Button;
-		new FirefoxLogins().ShowDialog();
+		FirefoxLogins Dialog = new FirefoxLogins();
+		Dialog.ShowDialog();
+		Dialog.Dispose();
 	}
 
 	private void ShowCookies(string Browser, string Profile)
@@ -277,7 +280,9 @@ public partial class Form1 : System.Windows.Forms.Form
 		FirefoxCookies.Path = GetProfilePath(Browser, Profile);
 		FirefoxCookies.Browser = Browser;
 		FirefoxCookies.Button = Button;
-		new FirefoxCookies().ShowDialog();
+		FirefoxCookies Dialog = new FirefoxCookies();
+		Dialog.ShowDialog();
+		Dialog.Dispose();
 	}
 
 	//------------------------------------------------------

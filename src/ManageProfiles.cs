@@ -245,6 +245,9 @@ namespace CleanCache {
       if (ap.ShowDialog() == DialogResult.OK) {
 	ReadProfiles();
       }
+      // Mono's Form.Dispose leaves the owned message box to a finalizer that fails at exit
+      foreach (Form owned in ap.OwnedForms) owned.Dispose();
+      ap.Dispose();
     }
 
     /// <summary>

@@ -140,6 +140,8 @@ namespace CleanCache.Tests
 			using (var box = new Sandbox())
 			{
 				box.Start("/e");
+				// closing to the tray keeps no switch from ending the program
+				box.SetOption("Hide To Tray", 1);
 				Assert.Equal(0, box.Start("/a", "/s", "/r", "/e"));
 				Assert.Contains("ExitWindows: Reboot", box.Output);
 				Assert.True(box.Output.IndexOf("ExitWindows: Reboot") < box.Output.IndexOf("ExitWindows: ShutDown"));

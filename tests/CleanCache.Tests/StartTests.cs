@@ -1,3 +1,4 @@
+using System.Diagnostics;
 using System.IO;
 using System.Threading;
 using Microsoft.Win32;
@@ -29,6 +30,45 @@ namespace CleanCache.Tests
 					Assert.False(first.HasExited);
 					Assert.Equal(0, box.Start());
 					first.Kill();
+				}
+			}
+		}
+
+		static string Wmctrl(string args)
+		{
+			var info = new ProcessStartInfo("wmctrl", args) { UseShellExecute = false, RedirectStandardOutput = true };
+			using (Process wmctrl = Process.Start(info))
+			{
+				string output = wmctrl.StandardOutput.ReadToEnd();
+				wmctrl.WaitForExit();
+				return output;
+			}
+		}
+
+		[Fact]
+		public void ClosingTheWindowWithHideToTrayOnlyHidesIt()
+		{
+			// a window manager sends the close, as a user's click on the window's close box
+			using (var box = new Sandbox())
+			using (Process manager = Process.Start(new ProcessStartInfo("openbox") { UseShellExecute = false }))
+			{
+				box.Start("/e");
+				box.SetOption("Hide To Tray", 1);
+				box.SetOption("Clean User Temp Directory", 1);
+				using (var program = box.Launch("/w"))
+				{
+					for (int tries = 0; tries < 100 && !Wmctrl("-l").Contains("CleanCache v3.5"); tries++)
+						Thread.Sleep(200);
+					string later = box.MakeFile(Path.Combine(box.Local, "Temp", "later.tmp"));
+					Wmctrl("-c \"CleanCache v3.5\"");
+					Thread.Sleep(3000);
+					bool running = !program.HasExited, shown = Wmctrl("-l").Contains("CleanCache v3.5");
+					program.Kill();
+					manager.Kill();
+					Assert.True(running);
+					Assert.False(shown);
+					// the start, and with it /w, did not run again
+					Assert.True(File.Exists(later));
 				}
 			}
 		}
