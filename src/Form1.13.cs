@@ -19,24 +19,23 @@ public partial class Form1 : System.Windows.Forms.Form
 	// "Manual"/"manual": every ticked item of every page,
 	// additives too when RunAdditives; "CleanAtStartup" and
 	// "CleanAtShutdown": the items whose Windows Startup or
-	// Windows Shutdown boxes are ticked
+	// Windows Shutdown boxes are ticked (for Firefox and
+	// Mozilla, each profile's own)
 	//
 	//------------------------------------------------------
 	private void CleanAll(string Location)
 	{
 		bool IEItems = true;
 		bool OEItems = true;
-		bool FirefoxItems = true;
-		bool MozillaItems = true;
 		bool OperaItems = true;
 		bool Additives = RunAdditives;
+		string ProfileOption = null;
 
 		if (Location == "CleanAtStartup")
 		{
 			IEItems = ie_start_checkbox.Checked;
 			OEItems = oe_start_checkbox.Checked;
-			FirefoxItems = firefox_windows_start_checkbox.Checked;
-			MozillaItems = mozilla_windows_start_checkbox.Checked;
+			ProfileOption = "Windows Startup";
 			OperaItems = opera_windows_start_checkbox.Checked;
 			Additives = false;
 		}
@@ -44,8 +43,7 @@ public partial class Form1 : System.Windows.Forms.Form
 		{
 			IEItems = ie_shutdown_checkbox.Checked;
 			OEItems = oe_shutdown_checkbox.Checked;
-			FirefoxItems = firefox_windows_shutdown_checkbox.Checked;
-			MozillaItems = mozilla_windows_shutdown_checkbox.Checked;
+			ProfileOption = "Windows Shutdown";
 			OperaItems = opera_windows_shutdown_checkbox.Checked;
 			Additives = false;
 		}
@@ -59,15 +57,8 @@ public partial class Form1 : System.Windows.Forms.Form
 			CleanInternetItems(IEItems, OEItems);
 		}
 
-		if (FirefoxItems == true)
-		{
-			CleanAllCheckedFirefoxItems();
-		}
-
-		if (MozillaItems == true)
-		{
-			CleanAllCheckedMozillaItems();
-		}
+		CleanAllCheckedFirefoxItems(ProfileOption);
+		CleanAllCheckedMozillaItems(ProfileOption);
 
 		if (OperaItems == true)
 		{

@@ -196,9 +196,15 @@ public partial class Form1 : System.Windows.Forms.Form
 		//-----------------------------------
 		FirefoxPathName = AppDataPathName + "\\Mozilla\\Firefox\\Profiles";
 		MozillaPathName = AppDataPathName + "\\Mozilla\\Profiles";
-		SetBrowserProfiles();
-		FillProfileList(firefox_profiles_listbox, "Firefox");
-		FillProfileList(mozilla_profiles_listbox, "Mozilla");
+		if (FirstRun == true)
+		{
+			SetDefaultProfiles();
+		}
+		else
+		{
+			FillProfileList(firefox_profiles_listbox, "Firefox");
+			FillProfileList(mozilla_profiles_listbox, "Mozilla");
+		}
 
 		//-----------------------------------
 		// Opera

@@ -57,6 +57,7 @@ public partial class Form1 : System.Windows.Forms.Form
 		FirefoxProfile = (string)firefox_profiles_listbox.SelectedItem;
 		LoadProfileOptions("Firefox", FirefoxProfile, FirefoxBoxes(), firefox_delay_numericupdown);
 		ChangedFirefoxOption = false;
+		firefox_close_checkbox_CheckedChanged(sender, e);
 	}
 
 	private void MozillaProfileSelected(object sender, System.EventArgs e)
@@ -69,6 +70,7 @@ public partial class Form1 : System.Windows.Forms.Form
 		MozillaProfile = (string)mozilla_profiles_listbox.SelectedItem;
 		LoadProfileOptions("Mozilla", MozillaProfile, MozillaBoxes(), mozilla_delay_numericupdown);
 		ChangedMozillaOption = false;
+		mozilla_close_checkbox_CheckedChanged(sender, e);
 	}
 
 	//------------------------------------------------------
@@ -98,16 +100,17 @@ public partial class Form1 : System.Windows.Forms.Form
 
 	private void firefox_close_checkbox_CheckedChanged(object sender, System.EventArgs e)
 	{
-		CleanAtFirefoxShutdown = firefox_close_checkbox.Checked;
-		firefox_delay_label.Enabled = CleanAtFirefoxShutdown;
-		firefox_delay_numericupdown.Enabled = CleanAtFirefoxShutdown;
+		// the browser-close timers run while any listed profile has Browser Close ticked
+		CleanAtFirefoxShutdown = firefox_close_checkbox.Checked || ProfileTicked("Firefox", firefox_profiles_listbox, "Browser Close");
+		firefox_delay_label.Enabled = firefox_close_checkbox.Checked;
+		firefox_delay_numericupdown.Enabled = firefox_close_checkbox.Checked;
 	}
 
 	private void mozilla_close_checkbox_CheckedChanged(object sender, System.EventArgs e)
 	{
-		CleanAtMozillaShutdown = mozilla_close_checkbox.Checked;
-		mozilla_delay_label.Enabled = CleanAtMozillaShutdown;
-		mozilla_delay_numericupdown.Enabled = CleanAtMozillaShutdown;
+		CleanAtMozillaShutdown = mozilla_close_checkbox.Checked || ProfileTicked("Mozilla", mozilla_profiles_listbox, "Browser Close");
+		mozilla_delay_label.Enabled = mozilla_close_checkbox.Checked;
+		mozilla_delay_numericupdown.Enabled = mozilla_close_checkbox.Checked;
 	}
 
 	//------------------------------------------------------
@@ -158,13 +161,15 @@ public partial class Form1 : System.Windows.Forms.Form
 			return;
 		}
 
+		bool[] Options = ReadProfileOptions(Browser, Profile);
+		for (int index = 0; index < Boxes.Length; index++)
+		{
+			Boxes[index].Checked = Options[index];
+		}
+
 		try
 		{
 			RegistryKey OptionsKey = Microsoft.Win32.Registry.CurrentUser.OpenSubKey("Software\\PrisaFen\\CleanCache 3.0\\" + Browser + "\\" + Profile + "\\Options");
-			for (int index = 0; index < Boxes.Length; index++)
-			{
-				Boxes[index].Checked = ((int)OptionsKey.GetValue(ProfileOptionNames[index], 0) == 1);
-			}
 			Delay.Value = Math.Min(Delay.Maximum, Math.Max(Delay.Minimum, (int)OptionsKey.GetValue("Delay Before Cleaning", 0)));
 			OptionsKey.Close();
 		}
@@ -172,6 +177,37 @@ public partial class Form1 : System.Windows.Forms.Form
 		{
 			WriteLogEntry("Failed reading the options of " + Browser + " profile " + Profile);
 		}
+	}
+
+	private bool[] ReadProfileOptions(string Browser, string Profile)
+	{
+		bool[] Options = new bool[ProfileOptionNames.Length];
+		try
+		{
+			RegistryKey OptionsKey = Microsoft.Win32.Registry.CurrentUser.OpenSubKey("Software\\PrisaFen\\CleanCache 3.0\\" + Browser + "\\" + Profile + "\\Options");
+			for (int index = 0; index < Options.Length; index++)
+			{
+				Options[index] = ((int)OptionsKey.GetValue(ProfileOptionNames[index], 0) == 1);
+			}
+			OptionsKey.Close();
+		}
+		catch
+		{
+			WriteLogEntry("Failed reading the options of " + Browser + " profile " + Profile);
+		}
+		return Options;
+	}
+
+	private bool ProfileTicked(string Browser, ListBox ProfileList, string OptionName)
+	{
+		foreach (string Profile in ProfileList.Items)
+		{
+			if (ReadProfileOptions(Browser, Profile)[Array.IndexOf(ProfileOptionNames, OptionName)] == true)
+			{
+				return true;
+			}
+		}
+		return false;
 	}
 
 	private string GetProfilePath(string Browser, string Profile)
@@ -218,13 +254,48 @@ public partial class Form1 : System.Windows.Forms.Form
 
 	private void firefox_default_profile_button_Click(object sender, System.EventArgs e)
 	{
-		SetBrowserProfiles();
-		FillProfileList(firefox_profiles_listbox, "Firefox");
+		SetDefaultProfiles();
 	}
 
 	private void mozilla_default_profile_button_Click(object sender, System.EventArgs e)
 	{
+		SetDefaultProfiles();
+	}
+
+	//------------------------------------------------------
+	//
+	// SetDefaultProfiles
+	//
+	// the profiles found in the browsers' profile folders,
+	// listed alike on the pages and in Manage Profiles (the
+	// "<Browser> Profiles" values); at the first run and by
+	// Default Profiles only, so Manage Profiles' changes last
+	//
+	//------------------------------------------------------
+	private void SetDefaultProfiles()
+	{
 		SetBrowserProfiles();
+		foreach (string BrowserName in new string[] {"Firefox", "Mozilla"})
+		{
+			try
+			{
+				RegistryKey ProfilesKey = Microsoft.Win32.Registry.CurrentUser.OpenSubKey("Software\\PrisaFen\\CleanCache 3.0\\" + BrowserName + " Profiles", true);
+				foreach (string Profile in ProfilesKey.GetValueNames())
+				{
+					ProfilesKey.DeleteValue(Profile);
+				}
+				foreach (string Profile in ReadProfiles("Software\\PrisaFen\\CleanCache 3.0\\" + BrowserName + "\\"))
+				{
+					ProfilesKey.SetValue(Profile, GetProfilePath(BrowserName, Profile) + "");
+				}
+				ProfilesKey.Close();
+			}
+			catch
+			{
+				WriteLogEntry("Failed listing the " + BrowserName + " profiles for Manage Profiles");
+			}
+		}
+		FillProfileList(firefox_profiles_listbox, "Firefox");
 		FillProfileList(mozilla_profiles_listbox, "Mozilla");
 	}
 
@@ -292,22 +363,61 @@ public partial class Form1 : System.Windows.Forms.Form
 	//------------------------------------------------------
 	private void clean_firefox_checked_items_button_Click(object sender, System.EventArgs e)
 	{
-		CleanAllCheckedFirefoxItems();
+		CleanProfileItems("Firefox", FirefoxProfile, Ticked(FirefoxBoxes()));
 	}
 
 	private void clean_mozilla_checked_items_button_Click(object sender, System.EventArgs e)
 	{
-		CleanAllCheckedMozillaItems();
+		CleanProfileItems("Mozilla", MozillaProfile, Ticked(MozillaBoxes()));
 	}
 
-	private void CleanAllCheckedFirefoxItems()
+	private bool[] Ticked(CheckBox[] Boxes)
 	{
-		CleanProfileItems("Firefox", FirefoxProfile, FirefoxBoxes());
+		bool[] Checked = new bool[Boxes.Length];
+		for (int index = 0; index < Boxes.Length; index++)
+		{
+			Checked[index] = Boxes[index].Checked;
+		}
+		return Checked;
 	}
 
-	private void CleanAllCheckedMozillaItems()
+	//------------------------------------------------------
+	//
+	// CleanAllCheckedFirefoxItems / CleanAllCheckedMozillaItems
+	//
+	// every listed profile by its own saved options; with an
+	// OptionName ("Windows Startup", "Windows Shutdown",
+	// "Browser Close") only the profiles that have it ticked
+	//
+	//------------------------------------------------------
+	private void CleanAllCheckedFirefoxItems(string OptionName = null)
 	{
-		CleanProfileItems("Mozilla", MozillaProfile, MozillaBoxes());
+		if (ChangedFirefoxOption == true)
+		{
+			SaveFirefoxOptions();
+		}
+		CleanListedProfiles("Firefox", firefox_profiles_listbox, OptionName);
+	}
+
+	private void CleanAllCheckedMozillaItems(string OptionName = null)
+	{
+		if (ChangedMozillaOption == true)
+		{
+			SaveMozillaOptions();
+		}
+		CleanListedProfiles("Mozilla", mozilla_profiles_listbox, OptionName);
+	}
+
+	private void CleanListedProfiles(string Browser, ListBox ProfileList, string OptionName)
+	{
+		foreach (string Profile in ProfileList.Items)
+		{
+			bool[] Options = ReadProfileOptions(Browser, Profile);
+			if (OptionName == null || Options[Array.IndexOf(ProfileOptionNames, OptionName)] == true)
+			{
+				CleanProfileItems(Browser, Profile, Options);
+			}
+		}
 	}
 
 	//------------------------------------------------------
@@ -319,7 +429,7 @@ public partial class Form1 : System.Windows.Forms.Form
 	// are kept
 	//
 	//------------------------------------------------------
-	private void CleanProfileItems(string Browser, string Profile, CheckBox[] Boxes)
+	private void CleanProfileItems(string Browser, string Profile, bool[] Checked)
 	{
 		if (Profile == null)
 		{
@@ -336,32 +446,32 @@ public partial class Form1 : System.Windows.Forms.Form
 
 		string KeyName = "Software\\PrisaFen\\CleanCache 3.0\\" + Browser + "\\" + Profile;
 
-		if (Boxes[0].Checked == true)
+		if (Checked[0] == true)
 		{
 			SetStatus(Name + CleanDirectory(PathName + "\\Cache", false, null) + " cache files cleaned", "success");
 		}
 
-		if (Boxes[1].Checked == true)
+		if (Checked[1] == true)
 		{
 			SetProfileStatus(Name + "history", CleanProfileFile(PathName + "\\history.dat"));
 		}
 
-		if (Boxes[2].Checked == true)
+		if (Checked[2] == true)
 		{
 			SetProfileStatus(Name + "typed URLs", CleanKeepingSaved(PathName + "\\localstore.rdf", new string[0], "TypedURLs"));
 		}
 
-		if (Boxes[3].Checked == true)
+		if (Checked[3] == true)
 		{
 			SetProfileStatus(Name + "cookies", CleanKeepingSaved(PathName + "\\cookies.txt", ReadValueNames(KeyName + "\\Saved Cookies"), "Cookies"));
 		}
 
-		if (Boxes[4].Checked == true)
+		if (Checked[4] == true)
 		{
 			SetProfileStatus(Name + "form autocomplete", CleanProfileFile(PathName + "\\formhistory.dat"));
 		}
 
-		if (Boxes[5].Checked == true)
+		if (Checked[5] == true)
 		{
 			bool Result = true;
 			string[] Signons = {PathName + "\\signons.txt"};
@@ -377,7 +487,7 @@ public partial class Form1 : System.Windows.Forms.Form
 			SetProfileStatus(Name + "saved passwords", Result);
 		}
 
-		if (Boxes[6].Checked == true)
+		if (Checked[6] == true)
 		{
 			SetProfileStatus(Name + "download history", CleanProfileFile(PathName + "\\downloads.rdf"));
 		}
@@ -517,7 +627,7 @@ public partial class Form1 : System.Windows.Forms.Form
 	{
 		if (BrowserExited("firefox", firefox_exit_timer, firefox_delay_numericupdown) == true)
 		{
-			CleanAllCheckedFirefoxItems();
+			CleanAllCheckedFirefoxItems("Browser Close");
 			firefox_start_timer.Start();
 		}
 	}
@@ -526,7 +636,7 @@ public partial class Form1 : System.Windows.Forms.Form
 	{
 		if (BrowserExited("mozilla", mozilla_exit_timer, mozilla_delay_numericupdown) == true)
 		{
-			CleanAllCheckedMozillaItems();
+			CleanAllCheckedMozillaItems("Browser Close");
 			mozilla_start_timer.Start();
 		}
 	}

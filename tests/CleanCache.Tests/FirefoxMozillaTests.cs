@@ -28,6 +28,34 @@ namespace CleanCache.Tests
 		}
 
 		static CheckBox Tick(Form1 form, string name) { return Sandbox.Field<CheckBox>(form, name); }
+
+		/// <summary>The main window after Default Profiles, which lists the profile folders made since the first run.</summary>
+		static Form1 Open()
+		{
+			Form1 form = Session.OpenMainWindow();
+			Sandbox.Click(form, "firefox_default_profile_button_Click");
+			return form;
+		}
+
+		/// <summary>The profiles that Manage Profiles lists.</summary>
+		static string[] Managed(string browser)
+		{
+			var manage = new ManageProfiles { BrowserName = browser };
+			manage.Show();
+			var names = new System.Collections.Generic.List<string>();
+			foreach (ListViewItem item in Sandbox.Field<ListView>(manage, "profiles_listview").Items)
+				names.Add(item.SubItems[1].Text);
+			manage.Close();
+			names.Sort();
+			return names.ToArray();
+		}
+
+		static string[] Listed(Form1 form, string browser)
+		{
+			string[] names = List(form, browser.ToLower()).Items.Names();
+			System.Array.Sort(names);
+			return names;
+		}
 		static ListBox List(Form1 form, string browser) { return Sandbox.Field<ListBox>(form, browser + "_profiles_listbox"); }
 
 		[Fact]
@@ -36,7 +64,7 @@ namespace CleanCache.Tests
 			Directory.CreateDirectory(Firefox("ff4a"));
 			Directory.CreateDirectory(Firefox("ff4b"));
 			Directory.CreateDirectory(Mozilla("moz4"));
-			Form1 form = Session.OpenMainWindow();
+			Form1 form = Open();
 			Assert.Contains("ff4a", List(form, "firefox").Items.Names());
 			Assert.Contains("ff4b", List(form, "firefox").Items.Names());
 			Assert.Contains("moz4", List(form, "mozilla").Items.Names());
@@ -68,7 +96,7 @@ namespace CleanCache.Tests
 		public void CleanCheckedItemsEmptiesTheSelectedProfileAndKeepsSavedCookiesAndLogins()
 		{
 			string a = Seed(Firefox("ff4c"), "signons.txt"), b = Seed(Firefox("ff4d"), "signons.txt"), m = Seed(Mozilla("moz4c"), "1234.s");
-			Form1 form = Session.OpenMainWindow();
+			Form1 form = Open();
 			Microsoft.Win32.Registry.CurrentUser.OpenSubKey(Key("Firefox", "ff4c") + "\\Saved Cookies", true).SetValue("keep4.com", 0);
 			Microsoft.Win32.Registry.CurrentUser.OpenSubKey(Key("Firefox", "ff4c") + "\\Saved Logins", true).SetValue("http://keep4.com", 0);
 			foreach (string browser in new[] { "firefox", "mozilla" })
@@ -99,53 +127,78 @@ namespace CleanCache.Tests
 		}
 
 		[Fact]
-		public void SwitchesCleanTheTickedItemsSavedForTheProfiles()
+		public void SwitchesAndTheStartupCleanTakeEveryProfileByItsOwnSavedOptions()
 		{
 			using (var box = new Sandbox())
 			{
+				string[] dirs = {
+					Path.Combine(box.AppData, "Mozilla", "Firefox", "Profiles", "p1"), Path.Combine(box.AppData, "Mozilla", "Firefox", "Profiles", "p2"),
+					Path.Combine(box.AppData, "Mozilla", "Profiles", "q1", "r.slt"), Path.Combine(box.AppData, "Mozilla", "Profiles", "q2", "r.slt") };
+				foreach (string dir in dirs)
+				{
+					box.MakeFile(Path.Combine(dir, "history.dat"));
+					box.MakeFile(Path.Combine(dir, "downloads.rdf"));
+				}
 				box.Start("/e");
-				string firefox = Path.Combine(box.AppData, "Mozilla", "Firefox", "Profiles", "p"), mozilla = Path.Combine(box.AppData, "Mozilla", "Profiles", "q", "r.slt");
-				box.MakeFile(Path.Combine(firefox, "history.dat"));
-				box.MakeFile(Path.Combine(mozilla, "downloads.rdf"));
-				box.Start("/e");
-				box.Set(Sandbox.MainKey + @"\Firefox\p\Options", "Clean History", 1);
-				box.Set(Sandbox.MainKey + @"\Mozilla\q\Options", "Clean Download History", 1);
+				box.Set(Sandbox.MainKey + @"\Firefox\p1\Options", "Clean History", 1);
+				box.Set(Sandbox.MainKey + @"\Firefox\p2\Options", "Clean Download History", 1);
+				box.Set(Sandbox.MainKey + @"\Mozilla\q1\Options", "Clean History", 1);
+				box.Set(Sandbox.MainKey + @"\Mozilla\q2\Options", "Clean Download History", 1);
+				box.Set(Sandbox.MainKey + @"\Mozilla\q2\Options", "Windows Startup", 1);
+
+				Assert.Equal(0, box.Start("/c"));
+				Assert.False(File.Exists(Path.Combine(dirs[3], "downloads.rdf")));
+				Assert.True(File.Exists(Path.Combine(dirs[0], "history.dat")));
+				Assert.True(File.Exists(Path.Combine(dirs[2], "history.dat")));
+
 				Assert.Equal(0, box.Start("/f", "/m", "/e"));
-				Assert.False(File.Exists(Path.Combine(firefox, "history.dat")));
-				Assert.False(File.Exists(Path.Combine(mozilla, "downloads.rdf")));
+				for (int index = 0; index < 3; index++)
+				{
+					Assert.Equal(index % 2 == 1, File.Exists(Path.Combine(dirs[index], "history.dat")));
+					Assert.Equal(index % 2 == 0, File.Exists(Path.Combine(dirs[index], "downloads.rdf")));
+				}
 			}
 		}
 
 		[Fact]
-		public void ManageProfilesAddsAndDeletesAProfile()
+		public void ManageProfilesChangesLastAndDefaultProfilesListsTheFoldersOnBoth()
 		{
 			string folder = Path.Combine(Box.Drive, "Added4");
 			Directory.CreateDirectory(Path.Combine(folder, "moz4added", "x1.slt"));
-			Form1 form = Session.OpenMainWindow();
+			Directory.CreateDirectory(Mozilla("moz4found"));
+			Form1 form = Open();
+			Assert.Contains("moz4found", Listed(form, "Mozilla"));
+			Assert.Equal(Listed(form, "Mozilla"), Managed("Mozilla"));
 
 			var add = new AddProfile { BrowserName = "Mozilla" };
 			add.Show();
 			Sandbox.Field<TextBox>(add, "profile_path_textbox").Text = folder;
 			Sandbox.Click(add, "accept_button_Click");
 			add.Close();
-			Sandbox.Call(form, "FillProfileList", List(form, "mozilla"), "Mozilla");
-			Assert.Contains("moz4added", List(form, "mozilla").Items.Names());
-
 			var manage = new ManageProfiles { BrowserName = "Mozilla" };
 			manage.Show();
 			foreach (ListViewItem item in Sandbox.Field<ListView>(manage, "profiles_listview").Items)
-				item.Checked = item.SubItems[1].Text == "moz4added";
+				item.Checked = item.SubItems[1].Text == "moz4found";
 			Sandbox.Click(manage, "delete_button_Click");
 			manage.Close();
-			Sandbox.Call(form, "FillProfileList", List(form, "mozilla"), "Mozilla");
-			Assert.DoesNotContain("moz4added", List(form, "mozilla").Items.Names());
+
+			// the next start
+			form = Session.OpenMainWindow();
+			Assert.Contains("moz4added", Listed(form, "Mozilla"));
+			Assert.DoesNotContain("moz4found", Listed(form, "Mozilla"));
+			Assert.Equal(Listed(form, "Mozilla"), Managed("Mozilla"));
+
+			Sandbox.Click(form, "mozilla_default_profile_button_Click");
+			Assert.Contains("moz4found", Listed(form, "Mozilla"));
+			Assert.DoesNotContain("moz4added", Listed(form, "Mozilla"));
+			Assert.Equal(Listed(form, "Mozilla"), Managed("Mozilla"));
 		}
 
 		[Fact]
 		public void ManageCookiesAndLoginsMoveSitesBetweenTheLists()
 		{
 			string dir = Seed(Firefox("ff4e"), "signons.txt");
-			Session.OpenMainWindow();
+			Open();
 			FirefoxCookies.Profile = FirefoxLogins.Profile = "ff4e";
 			FirefoxCookies.Path = FirefoxLogins.Path = dir;
 			FirefoxCookies.Browser = FirefoxLogins.Browser = "Firefox";
@@ -174,9 +227,11 @@ namespace CleanCache.Tests
 		public void BrowserCloseTimersCleanAfterTheBrowserAndTheDelay()
 		{
 			string dir = Seed(Firefox("ff4f"), "signons.txt");
-			Form1 form = Session.OpenMainWindow();
+			Form1 form = Open();
 			List(form, "firefox").SelectedItem = "ff4f";
 			Tick(form, "clean_firefox_history_checkbox").Checked = true;
+			Tick(form, "firefox_close_checkbox").Checked = true;
+			Sandbox.Click(form, "FirefoxOptionChanged");
 			Sandbox.Field<NumericUpDown>(form, "firefox_delay_numericupdown").Value = 2;
 			var start = Sandbox.Field<Timer>(form, "firefox_start_timer");
 			var exit = Sandbox.Field<Timer>(form, "firefox_exit_timer");
