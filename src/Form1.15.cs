@@ -231,11 +231,11 @@ public partial class Form1 : System.Windows.Forms.Form
 	private void delete_startup_button_Click(object sender, System.EventArgs e)
 	{
 		int Count = 0;
-		foreach (ListViewItem Item in startup_listview.CheckedItems)
+		foreach (ListViewItem Item in startup_listview.SelectedItems)
 		{
 			if (Item.SubItems[4].Text == "")
 			{
-				if (CleanFile(Item.SubItems[3].Text) == true)
+				if (CleanFile(Item.Checked == true ? Item.SubItems[3].Text : DisabledStartupsPathName + "\\" + Item.SubItems[1].Text + "\\" + Item.SubItems[2].Text) == true)
 				{
 					Count++;
 				}
@@ -244,7 +244,7 @@ public partial class Form1 : System.Windows.Forms.Form
 
 			try
 			{
-				RegistryKey RunKey = OpenRunKey(Item.SubItems[1].Text);
+				RegistryKey RunKey = (Item.Checked == true) ? OpenRunKey(Item.SubItems[1].Text) : Microsoft.Win32.Registry.CurrentUser.CreateSubKey(DisabledStartupsRegistryKey + "\\" + Item.SubItems[1].Text);
 				RunKey.DeleteValue(Item.SubItems[2].Text);
 				RunKey.Close();
 				WriteLogEntry("Deleted startup " + Item.SubItems[2].Text);

@@ -107,20 +107,33 @@ namespace CleanCache.Tests
 		}
 
 		[Fact]
-		public void StartupDeleteRemovesOnlyTheCheckedEntries()
+		public void StartupDeleteRemovesOnlyTheSelectedEntriesWhereverTheyAreKept()
 		{
 			Set(HKCU, Run, "ToolsDeleteMe", "a.exe");
-			Set(HKCU, Disabled + "Current User", "ToolsKeepMe", "b.exe");
+			Set(HKCU, Run, "ToolsKeepMe", "b.exe");
+			Set(HKCU, Disabled + "Current User", "ToolsKeepMeToo", "c.exe");
 			Form1 form = Session.OpenMainWindow();
-			string file = Session.Box.MakeFile(Path.Combine(Sandbox.Field<string>(form, "StartupPathName"), "ToolsDelete.lnk"));
+			string kept = Session.Box.MakeFile(Path.Combine(Sandbox.Field<string>(form, "StartupPathName"), "ToolsKeep.lnk"));
+			string gone = Session.Box.MakeFile(Path.Combine(Sandbox.Field<string>(form, "DisabledStartupsPathName"), "Current User", "ToolsDelete.lnk"));
 			form = OpenTab("startup_tabpage");
+			var list = Sandbox.Field<ListView>(form, "startup_listview");
+			Assert.NotEqual(IntPtr.Zero, list.Handle); // Mono selects only in a created list
+			string[] names = { "ToolsDeleteMe", "ToolsKeepMe", "ToolsKeepMeToo", "ToolsKeep.lnk", "ToolsDelete.lnk" };
 
 			Sandbox.Click(form, "delete_startup_button_Click");
+			Assert.All(names, name => Assert.NotNull(Row(list, 2, name)));
+			Row(list, 2, "ToolsDeleteMe").Selected = true;
+			Row(list, 2, "ToolsDelete.lnk").Selected = true;
+			Sandbox.Click(form, "delete_startup_button_Click");
 			Assert.Null(Get(HKCU, Run, "ToolsDeleteMe"));
-			Assert.False(File.Exists(file));
-			Assert.NotNull(Get(HKCU, Disabled + "Current User", "ToolsKeepMe"));
-			Assert.False(Row(Sandbox.Field<ListView>(form, "startup_listview"), 2, "ToolsKeepMe").Checked);
-			HKCU.OpenSubKey(Disabled + "Current User", true).DeleteValue("ToolsKeepMe");
+			Assert.False(File.Exists(gone));
+			Assert.Equal("b.exe", Get(HKCU, Run, "ToolsKeepMe"));
+			Assert.Equal("c.exe", Get(HKCU, Disabled + "Current User", "ToolsKeepMeToo"));
+			Assert.True(File.Exists(kept));
+			Assert.Equal(names.Skip(1).Take(3), names.Where(name => Row(list, 2, name) != null));
+			HKCU.OpenSubKey(Run, true).DeleteValue("ToolsKeepMe");
+			HKCU.OpenSubKey(Disabled + "Current User", true).DeleteValue("ToolsKeepMeToo");
+			File.Delete(kept);
 		}
 
 		[Fact]
