@@ -165,7 +165,7 @@ namespace CleanCache {
 	try {
 	  Process.Start(FullPathName);
 	} catch {
-	  Process.Start("notepad", FullPathName);
+	  Process.Start("notepad", "\"" + FullPathName + "\"");
 	}	
       }
     }

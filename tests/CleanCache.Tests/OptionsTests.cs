@@ -196,6 +196,7 @@ namespace CleanCache.Tests
 		{
 			Form1 form = Session.OpenMainWindow();
 			LogFiles dialog = null;
+			string bin = Path.Combine(Session.Box.Root, "notepad-bin"), opened = Path.Combine(bin, "opened"), path = Environment.GetEnvironmentVariable("PATH");
 			try
 			{
 				Tick(form, "create_logs_checkbox");
@@ -214,14 +215,22 @@ namespace CleanCache.Tests
 				Assert.True(index >= 0);
 				Assert.Equal(LogFiles.Button.ToArgb(), Sandbox.Field<Control>(dialog, "view_button").BackColor.ToArgb());
 
+				// Mono opens no .log itself: the whole path goes to notepad, a recording stand-in here
+				Directory.CreateDirectory(bin);
+				File.WriteAllText(Path.Combine(bin, "notepad"), "#!/bin/sh\necho \"$#:$1\" > \"" + opened + "\"\n");
+				System.Diagnostics.Process.Start("chmod", "+x \"" + Path.Combine(bin, "notepad") + "\"").WaitForExit();
+				Environment.SetEnvironmentVariable("PATH", bin + ":" + path);
 				list.SelectedIndex = index;
 				Sandbox.Click(dialog, "view_button_Click");
+				for (int wait = 0; wait < 50 && (!File.Exists(opened) || !File.ReadAllText(opened).EndsWith("\n")); wait++) System.Threading.Thread.Sleep(100);
+				Assert.Equal("1:" + LogFiles.LogPathName + "\\" + Path.GetFileName(log), File.ReadAllText(opened).Trim());
 				Sandbox.Click(dialog, "delete_button_Click");
 				Assert.False(File.Exists(log));
 				Assert.DoesNotContain(Path.GetFileName(log), list.Items.Cast<string>());
 			}
 			finally
 			{
+				Environment.SetEnvironmentVariable("PATH", path);
 				if (dialog != null) dialog.Close();
 				Reset(form);
 			}
