@@ -188,7 +188,11 @@ public partial class Form1 : System.Windows.Forms.Form
 		{
 			cleancache_autocomplete_radiobutton.Checked = true;
 		}
-		delay_numericupdown.Value = Math.Min(delay_numericupdown.Maximum, Math.Max(delay_numericupdown.Minimum, GetOptionValue("Delay Before Cleaning")));
+		// 0 is off, so the designer's delay stays only while none is saved
+		if (Microsoft.Win32.Registry.GetValue("HKEY_CURRENT_USER\\" + OptionsRegistryKey, "Delay Before Cleaning", null) != null)
+		{
+			delay_numericupdown.Value = Math.Min(delay_numericupdown.Maximum, Math.Max(delay_numericupdown.Minimum, GetOptionValue("Delay Before Cleaning")));
+		}
 		alternate_browser_combobox.SelectedIndex = Math.Min(GetOptionValue("Alternate Browser"), alternate_browser_combobox.Items.Count - 1);
 
 		//-----------------------------------

@@ -36,6 +36,9 @@ namespace CleanCache.Tests
 			Form1 form = Session.OpenMainWindow();
 			try
 			{
+				// no delay saved yet: the designer's 1; a saved 0 (off) comes back as 0
+				Assert.Equal(1, Sandbox.Field<NumericUpDown>(form, "delay_numericupdown").Value);
+				Sandbox.Call(form, "SetOptionValue", "Delay Before Cleaning", 0);
 				Sandbox.Field<ComboBox>(form, "stealth_letter_combobox").SelectedIndex = 5;
 				foreach (string name in Boxes) Tick(form, name);
 				Tick(form, "nsa_radiobutton");
@@ -50,10 +53,12 @@ namespace CleanCache.Tests
 				Assert.True(Sandbox.Field<RadioButton>(form, "blue_scheme_radiobutton").Checked);
 				Assert.Equal(7, Sandbox.Field<NumericUpDown>(form, "number_of_wipes_numericupdown").Value);
 				Assert.Equal(5, Sandbox.Field<ComboBox>(form, "stealth_letter_combobox").SelectedIndex);
+				Assert.Equal(0, Sandbox.Field<NumericUpDown>(form, "delay_numericupdown").Value);
 			}
 			finally
 			{
 				Reset(form);
+				Microsoft.Win32.Registry.CurrentUser.OpenSubKey(Sandbox.MainKey + @"\Options", true).DeleteValue("Delay Before Cleaning", false);
 				FileStream log = Sandbox.Field<FileStream>(form, "fs");
 				if (log != null) { log.Dispose(); File.Delete(log.Name); }
 			}
