@@ -233,6 +233,8 @@ public partial class Form1 : System.Windows.Forms.Form
 		clean_temp_checkbox.Checked = (GetOptionValue("Clean User Temp Directory") == 1);
 		clean_windows_temp_checkbox.Checked = (GetOptionValue("Clean Windows Temp Directory") == 1);
 		clean_root_temp_checkbox.Checked = (GetOptionValue("Clean Root Temp Directory") == 1);
+		clean_windows_temp_checkbox.Text = WindowsTempPathName;
+		clean_root_temp_checkbox.Text = RootTempPathName;
 		clean_search_checkbox.Checked = (GetOptionValue("Clean Search History") == 1);
 		clean_run_checkbox.Checked = (GetOptionValue("Clean Start Run History") == 1);
 		clean_recent_checkbox.Checked = (GetOptionValue("Clean Recent Documents") == 1);
