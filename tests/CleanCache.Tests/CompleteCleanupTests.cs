@@ -153,9 +153,9 @@ namespace CleanCache.Tests
 			}
 		}
 
-		// Pass once the Windows page (issue 6) is merged: its cleaner removes the file.
+		// A ticked Windows item: /c leaves it while Windows Startup is unticked, /a cleans it, /l cleans it once ticked.
 		[Fact]
-		public void AfterMergeCompleteCleanupAndStartupCleanRemoveTheUserTempFiles()
+		public void UserTempFilesGoInACompleteCleanupAndInAStartupCleanOnlyWhenTickedForWindowsStartup()
 		{
 			using (var box = new Sandbox())
 			{
