@@ -1,5 +1,6 @@
 using System.Diagnostics;
 using System.IO;
+using System.Linq;
 using System.Threading;
 using Microsoft.Win32;
 using Xunit;
@@ -55,14 +56,22 @@ namespace CleanCache.Tests
 				box.Start("/e");
 				box.SetOption("Hide To Tray", 1);
 				box.SetOption("Clean User Temp Directory", 1);
+				for (int tries = 0; tries < 100 && !Wmctrl("-m").Contains("Name"); tries++)
+					Thread.Sleep(200);
+				// the program's window is the one that was not there before it started
+				string before = Wmctrl("-l"), window = null;
 				using (var program = box.Launch("/w"))
 				{
-					for (int tries = 0; tries < 100 && !Wmctrl("-l").Contains("CleanCache v3.5"); tries++)
+					for (int tries = 0; tries < 100 && window == null; tries++)
+					{
 						Thread.Sleep(200);
+						window = Wmctrl("-l").Split('\n').Where(line => line.Contains("CleanCache v3.5") && !before.Contains(line)).Select(line => line.Split(' ')[0]).FirstOrDefault();
+					}
+					Thread.Sleep(1000);
 					string later = box.MakeFile(Path.Combine(box.Local, "Temp", "later.tmp"));
-					Wmctrl("-c \"CleanCache v3.5\"");
+					Wmctrl("-i -c " + window);
 					Thread.Sleep(3000);
-					bool running = !program.HasExited, shown = Wmctrl("-l").Contains("CleanCache v3.5");
+					bool running = !program.HasExited, shown = Wmctrl("-l").Contains(window + " ");
 					program.Kill();
 					manager.Kill();
 					Assert.True(running);
