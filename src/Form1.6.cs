@@ -336,10 +336,10 @@ public partial class Form1 : System.Windows.Forms.Form
 			// continue normal message processing
 			base.WndProc(ref m);
 
-			// The message is passed to base.WndProc inside this block, and the line after the
-			// block passes it again; the session-end reply comes from that processing, and
-			// Application.Exit only queues the shutdown.
+			// The session-end reply comes from that processing, and Application.Exit only
+			// queues the shutdown.
 			Application.Exit();
+			return;
 		}
 
 		EventArgs e;
@@ -383,11 +383,12 @@ public partial class Form1 : System.Windows.Forms.Form
 	{
 		AutoScaleBaseSize = new System.Drawing.Size(5, 13);
 
-		// Application.Exit only posts a quit and returns, so loading continues below even when
-		// another copy is running or a check fails; the code after each Exit still runs.
+		// Application.Exit only posts a quit and returns, so loading ends here when another
+		// copy is running or a check fails.
 		if (CheckForOtherProcess() == true)
 		{
 			Application.Exit();
+			return;
 		}
 
 		//-----------------------------------
@@ -400,6 +401,7 @@ public partial class Form1 : System.Windows.Forms.Form
 			MessageBox.Show("Creation of new registry keys failed.  You may not have sufficient permissions to add new keys");
 			m_notifyicon.Dispose();
 			Application.Exit();
+			return;
 		}
 
 		//-----------------------------------
@@ -409,6 +411,7 @@ public partial class Form1 : System.Windows.Forms.Form
 		{
 			m_notifyicon.Dispose();
 			Application.Exit();
+			return;
 		}
 
 		//-----------------------------------
@@ -818,12 +821,12 @@ public partial class Form1 : System.Windows.Forms.Form
 		}
 		catch
 		{
+			Shell32RegistryKey.Close();
 			WriteLogEntry("Failed reading shell folders");
 			WriteLogEntry("*** SetGlobalVariables finished with errors ***");
 			return false;
 		}
 
-		// The key is closed only on success; the catch above returns without closing it.
 		Shell32RegistryKey.Close();
 
 		// Opera is turned off both when its registry key or value cannot be read and when the
@@ -1091,8 +1094,9 @@ public partial class Form1 : System.Windows.Forms.Form
 					string profilePath2 = MozillaPathName + "\\" + profile;
 					string[] subProfileNames = GetDirectories(profilePath2, "Name");
 					// A Mozilla profile folder holds one more level of folders; the first entry
-					// returned is used as the real profile path, so an empty folder throws here.
-					profilePath2 += "\\" + subProfileNames[0];
+					// returned is used as the real profile path, else the folder itself.
+					if (subProfileNames != null && subProfileNames.Length > 0)
+						profilePath2 += "\\" + subProfileNames[0];
 					RegistryKey registryKey3 = Microsoft.Win32.Registry.CurrentUser.OpenSubKey("Software\\PrisaFen\\CleanCache 3.0\\Mozilla\\" + profile + "\\Options", true);				
 					registryKey3.SetValue("Path", profilePath2);
 					registryKey3.Flush();

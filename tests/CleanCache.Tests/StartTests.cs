@@ -24,14 +24,17 @@ namespace CleanCache.Tests
 				Assert.Equal(0, box.Start("/e"));
 				Assert.Equal(1, box.Option("Warn Before Manual Clean"));
 
-				// a second start while one runs exits
+				// a second start while one runs exits, before it cleans
+				box.SetOption("Clean User Temp Directory", 1);
+				string kept = box.MakeFile(Path.Combine(box.Local, "Temp", "second.tmp"));
 				using (var first = box.Launch())
 				{
 					Thread.Sleep(5000);
 					Assert.False(first.HasExited);
-					Assert.Equal(0, box.Start());
+					Assert.Equal(0, box.Start("/w"));
 					first.Kill();
 				}
+				Assert.True(File.Exists(kept));
 			}
 		}
 
