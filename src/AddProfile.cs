@@ -340,7 +340,7 @@ namespace CleanCache
 
 		private void cancel_button_Click(object sender, System.EventArgs e)
 		{
-			DialogResult = DialogResult.OK;
+			DialogResult = DialogResult.Cancel;
 			Close();
 		}
 
@@ -434,7 +434,7 @@ namespace CleanCache
 
 			try
 			{
-				if (profile_name_textbox.Text == "Default" && BrowserName == "K-Meleon" || BrowserName == "Mozilla")
+				if (profile_name_textbox.Text == "Default" && (BrowserName == "K-Meleon" || BrowserName == "Mozilla"))
 				{
 					DirectoryInfo dir = new DirectoryInfo(profile_path_textbox.Text);
 					DirectoryInfo [] dirs = dir.GetDirectories();
@@ -493,15 +493,15 @@ namespace CleanCache
 				KeyString = "Software\\PrisaFen\\CleanCache 3.0\\" + BrowserName;
 				// The browser key must already exist, since the calls below use it as opened.
 				NewKey = Registry.CurrentUser.OpenSubKey(KeyString, true);
-				NewKey.CreateSubKey(ProfileName);
+				NewKey.CreateSubKey(ProfileName).Close();
 				
 				KeyString += "\\" + ProfileName;
-				// The return value of CreateSubKey above is discarded, so the new key is opened
-				// again for writing.
+				// The key CreateSubKey returns above is closed, so the new key is opened again
+				// for writing.
 				RegistryKey ProfileKey = Registry.CurrentUser.OpenSubKey(KeyString, true);
-				ProfileKey.CreateSubKey("Options");
-				ProfileKey.CreateSubKey("Saved Cookies");
-				ProfileKey.CreateSubKey("Saved Logins");
+				ProfileKey.CreateSubKey("Options").Close();
+				ProfileKey.CreateSubKey("Saved Cookies").Close();
+				ProfileKey.CreateSubKey("Saved Logins").Close();
 				ProfileKey.Close();
 
 				KeyString += "\\Options";
@@ -617,13 +617,13 @@ namespace CleanCache
 				return;
 			}
 
-			// Any exception ends the loop early. Values already written stay, and the flush,
-			// message and close below still run.
+			// Any exception ends the loop early and is reported. Values already written stay, and
+			// the dialog stays open.
 			try
 			{
-				// && binds tighter than ||, so Mozilla takes this branch whatever the name, and
-				// K-Meleon only when the name is "Default".
-				if (profile_name_textbox.Text == "Default" && BrowserName == "K-Meleon" || BrowserName == "Mozilla")
+				// Mozilla and K-Meleon take this branch when the name is "Default"; another name
+				// is a manual entry.
+				if (profile_name_textbox.Text == "Default" && (BrowserName == "K-Meleon" || BrowserName == "Mozilla"))
 				{
 					DirectoryInfo dir = new DirectoryInfo(profile_path_textbox.Text);
 					DirectoryInfo [] dirs = dir.GetDirectories();
@@ -666,6 +666,9 @@ namespace CleanCache
 			}
 			catch
 			{
+				MainKey.Close();
+				MessageBox.Show("Profile creation failed");
+				return;
 			}
 
 			MainKey.Flush();

@@ -220,6 +220,7 @@ namespace CleanCache {
 	KMeleonInstallPath = (String) rkKey.GetValue("InstallDir");
       } catch {
       }
+      rkKey.Close();
     }
 
     private void ok_button_Click(object sender, System.EventArgs e) {
@@ -267,6 +268,7 @@ namespace CleanCache {
       RegistryKey rkMozillaCleanCacheKey;
       rkMozillaCleanCacheKey = Registry.CurrentUser.OpenSubKey(MozillaCleanCacheRegistryKey, true);
       if (rkMozillaCleanCacheKey == null) {
+        rkManageProfileKey.Close();
         return;
       }
 
@@ -281,16 +283,15 @@ namespace CleanCache {
 	  // Rows are matched by profile name, so every row with that name is removed. The index is
 	  // reset after a removal because later rows shift down.
 	  if (this_lvi.SubItems[1].Text == ProfileName) {
-	    profiles_listview.Items.RemoveAt(i);		  
-	    
 	    try {
-	      // One try covers both deletes. If the value delete throws, the subkey tree is left, and
-	      // the row is already gone from the list.
+	      // One try covers both deletes. If the value delete throws, the subkey tree and the
+	      // row are left.
 	      rkManageProfileKey.DeleteValue(ProfileName);
+	      profiles_listview.Items.RemoveAt(i);
+	      i=0;
 	      rkMozillaCleanCacheKey.DeleteSubKeyTree(ProfileName);
 	    } catch {
 	    }
-	    i=0;
 	  }
 	}
       }

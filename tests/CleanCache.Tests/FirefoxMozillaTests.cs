@@ -50,6 +50,23 @@ namespace CleanCache.Tests
 			return names.ToArray();
 		}
 
+		/// <summary>Presses a button whose handler ends in a message box, and answers the box.</summary>
+		static void Answer(Form dialog, string handler)
+		{
+			var boxes = new System.Collections.Generic.List<Form>();
+			var timer = new Timer { Interval = 100 };
+			timer.Tick += delegate
+			{
+				foreach (Form box in Application.OpenForms)
+					if (box.GetType().Name == "MessageBoxForm" && !boxes.Contains(box)) boxes.Add(box);
+				foreach (Form box in boxes) box.Close();
+			};
+			timer.Start();
+			Sandbox.Click(dialog, handler);
+			timer.Dispose();
+			foreach (Form box in boxes) box.Dispose();
+		}
+
 		static string[] Listed(Form1 form, string browser)
 		{
 			string[] names = List(form, browser.ToLower()).Items.Names();
@@ -172,8 +189,25 @@ namespace CleanCache.Tests
 
 			var add = new AddProfile { BrowserName = "Mozilla" };
 			add.Show();
+			Sandbox.Field<RadioButton>(add, "mozilla_17_radiobutton").Checked = true;
 			Sandbox.Field<TextBox>(add, "profile_path_textbox").Text = folder;
-			Sandbox.Click(add, "accept_button_Click");
+			Answer(add, "ok_button_Click");
+			Assert.Equal(DialogResult.OK, add.DialogResult);
+			// a name of one's own keeps the chosen folder as it is
+			add = new AddProfile { BrowserName = "Mozilla" };
+			add.Show();
+			Sandbox.Field<TextBox>(add, "profile_name_textbox").Text = "moz4typed";
+			Sandbox.Field<TextBox>(add, "profile_path_textbox").Text = folder;
+			Answer(add, "ok_button_Click");
+			Assert.Equal(folder, Box.Get(Sandbox.MainKey + "\\Mozilla Profiles", "moz4typed"));
+			// a folder that is not there is reported, and the dialog stays open
+			add = new AddProfile { BrowserName = "Firefox" };
+			add.Show();
+			Sandbox.Field<RadioButton>(add, "version_15_radiobutton").Checked = true;
+			Sandbox.Field<TextBox>(add, "profile_path_textbox").Text = Path.Combine(Box.Drive, "Missing4");
+			Answer(add, "ok_button_Click");
+			Assert.NotEqual(DialogResult.OK, add.DialogResult);
+			Assert.True(add.Visible);
 			add.Close();
 			var manage = new ManageProfiles { BrowserName = "Mozilla" };
 			manage.Show();
@@ -185,6 +219,7 @@ namespace CleanCache.Tests
 			// the next start
 			form = Session.OpenMainWindow();
 			Assert.Contains("moz4added", Listed(form, "Mozilla"));
+			Assert.Contains("moz4typed", Listed(form, "Mozilla"));
 			Assert.DoesNotContain("moz4found", Listed(form, "Mozilla"));
 			Assert.Equal(Listed(form, "Mozilla"), Managed("Mozilla"));
 
@@ -198,6 +233,8 @@ namespace CleanCache.Tests
 		public void ManageCookiesAndLoginsMoveSitesBetweenTheLists()
 		{
 			string dir = Seed(Firefox("ff4e"), "signons.txt");
+			for (int site = 0; site < 500; site++)
+				File.AppendAllText(Path.Combine(dir, "signons.txt"), "http://more" + site + ".com\nuser\n~u\n*pass\n~p\n.\n");
 			Open();
 			FirefoxCookies.Profile = FirefoxLogins.Profile = "ff4e";
 			FirefoxCookies.Path = FirefoxLogins.Path = dir;
@@ -216,11 +253,15 @@ namespace CleanCache.Tests
 			Assert.Equal(2, delete.Items.Count);
 			cookies.Close();
 
+			// loaded but not shown: Mono's ListBox fails to paint a scrolled list that was emptied
 			var logins = new FirefoxLogins();
-			logins.Show();
+			Sandbox.Click(logins, "FirefoxLogins_Load");
 			Sandbox.Click(logins, "firefox_save_all_passwords_button_Click");
-			logins.Close();
-			Assert.Equal(2, Box.ValueNames(Key("Firefox", "ff4e") + "\\Saved Logins").Length);
+			Assert.Equal(502, Box.ValueNames(Key("Firefox", "ff4e") + "\\Saved Logins").Length);
+			Sandbox.Click(logins, "firefox_delete_all_passwords_button_Click");
+			Assert.Empty(Box.ValueNames(Key("Firefox", "ff4e") + "\\Saved Logins"));
+			Assert.Equal(502, Sandbox.Field<ListBox>(logins, "firefox_delete_passwords_listbox").Items.Count);
+			logins.Dispose();
 		}
 
 		[Fact]
