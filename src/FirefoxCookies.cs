@@ -254,6 +254,8 @@ namespace CleanCache
 			object[] sites = new object[from.SelectedItems.Count];
 			from.SelectedItems.CopyTo(sites, 0);
 
+			// from the top: Mono's ListBox fails to paint a scrolled list that is emptied
+			from.TopIndex = 0;
 			foreach(string site in sites)
 			{
 				to.Items.Add(site);

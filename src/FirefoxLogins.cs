@@ -403,7 +403,7 @@ namespace CleanCache
 					return;
 				}
 
-				int[] selectedindices = new int[500];
+				int[] selectedindices = new int[firefox_delete_passwords_listbox.SelectedIndices.Count];
 				int i = 0;
 
 				foreach(int j in firefox_delete_passwords_listbox.SelectedIndices)
@@ -432,6 +432,8 @@ namespace CleanCache
 					catch{}
 				}
 
+				// from the top: Mono's ListBox fails to paint a scrolled list that is emptied
+				firefox_delete_passwords_listbox.TopIndex = 0;
 				for(int j = i-1; j >=0;  j--)
 				{
 					// Indices were copied before any item moved and are removed from the last one
@@ -468,7 +470,7 @@ namespace CleanCache
 					return;
 				}
 
-				int[] selectedindices = new int[500];
+				int[] selectedindices = new int[firefox_save_passwords_listbox.SelectedIndices.Count];
 				int i = 0;
 
 				foreach(int j in firefox_save_passwords_listbox.SelectedIndices)
@@ -495,6 +497,7 @@ namespace CleanCache
 					catch{}
 				}
 
+				firefox_save_passwords_listbox.TopIndex = 0;
 				for(int j = i-1; j >=0;  j--)
 				{
 					firefox_save_passwords_listbox.Items.RemoveAt(selectedindices[j]); 
@@ -535,7 +538,7 @@ namespace CleanCache
 					return;
 				}
 
-				int[] selectedindices = new int[500];
+				int[] selectedindices = new int[firefox_delete_passwords_listbox.SelectedIndices.Count];
 				int i = 0;
 
 				foreach(int j in firefox_delete_passwords_listbox.SelectedIndices)
@@ -560,6 +563,7 @@ namespace CleanCache
 					catch{}
 				}
 
+				firefox_delete_passwords_listbox.TopIndex = 0;
 				for(int j = i-1; j >=0;  j--)
 				{
 					firefox_delete_passwords_listbox.Items.RemoveAt(selectedindices[j]); 
@@ -597,7 +601,7 @@ namespace CleanCache
 					return;
 				}
 
-				int[] selectedindices = new int[500];
+				int[] selectedindices = new int[firefox_save_passwords_listbox.SelectedIndices.Count];
 				int i = 0;
 
 				foreach(int j in firefox_save_passwords_listbox.SelectedIndices)
@@ -622,6 +626,7 @@ namespace CleanCache
 					catch{}
 				}
 
+				firefox_save_passwords_listbox.TopIndex = 0;
 				for(int j = i-1; j >=0;  j--)
 				{
 					firefox_save_passwords_listbox.Items.RemoveAt(selectedindices[j]); 

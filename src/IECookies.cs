@@ -294,6 +294,8 @@ namespace CleanCache
                 // Selected indices were copied first because removing an item shifts every later
                 // index down. Removing from the highest index to the lowest keeps the earlier
                 // copied indices valid.
+                // from the top: Mono's ListBox fails to paint a scrolled list that is emptied
+                delete_cookies_listbox.TopIndex = 0;
                 for(int i=count-1;i>=0;i--)
                     delete_cookies_listbox.Items.RemoveAt(indexes[i]);
                 key.Flush();
@@ -332,6 +334,7 @@ namespace CleanCache
                     }
                     catch{}
                 }
+                delete_cookies_listbox.TopIndex = 0;
                 for(int i=count-1;i>=0;i--)
                     delete_cookies_listbox.Items.RemoveAt(indexes[i]);
                 key.Flush();
@@ -369,6 +372,7 @@ namespace CleanCache
                     }
                     catch{}
                 }
+                save_cookies_listbox.TopIndex = 0;
                 for(int i=count-1;i>=0;i--)
                     save_cookies_listbox.Items.RemoveAt(indexes[i]);
                 key.Flush();
@@ -405,6 +409,7 @@ namespace CleanCache
                     }
                     catch{}
                 }
+                save_cookies_listbox.TopIndex = 0;
                 for(int i=count-1;i>=0;i--)
                     save_cookies_listbox.Items.RemoveAt(indexes[i]);
                 key.Flush();
@@ -446,6 +451,7 @@ namespace CleanCache
                     }
                     catch{}
                 }
+                save_cookies_listbox.TopIndex = 0;
                 for(int i=count-1;i>=0;i--)
                 {
                     try

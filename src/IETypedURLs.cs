@@ -224,7 +224,7 @@ namespace CleanCache
 					return;
 				// The selected indices are copied before anything is removed, because
 				// SelectedIndices and SelectedItems change as soon as items leave the list.
-				int[] wList = new int[500];
+				int[] wList = new int[this.delete_urls_listbox.SelectedIndices.Count];
 				int wCount = 0;
 				foreach (int wIndex in this.delete_urls_listbox.SelectedIndices)
 				{
@@ -253,6 +253,8 @@ namespace CleanCache
 				// Items are removed from the highest index down. SelectedIndices is in ascending
 				// order, so removing a lower index first would shift the later ones onto the wrong
 				// items.
+				// from the top: Mono's ListBox fails to paint a scrolled list that is emptied
+				this.delete_urls_listbox.TopIndex = 0;
 				for (int wIndex = wCount - 1; wIndex >= 0; wIndex--)
 					this.delete_urls_listbox.Items.RemoveAt(wList[wIndex]);
 				wSubKey.Flush();
@@ -274,7 +276,7 @@ namespace CleanCache
 				RegistryKey wSubKey = wRoot.OpenSubKey(SavedURLsRegistryKey, true);
 				if (wSubKey == null)
 					return;
-				int[] wList = new int[500];
+				int[] wList = new int[this.delete_urls_listbox.SelectedIndices.Count];
 				int wCount = 0;
 				foreach (int wIndex in this.delete_urls_listbox.SelectedIndices)
 				{
@@ -296,6 +298,7 @@ namespace CleanCache
 					catch{};
 					
 				}
+				this.delete_urls_listbox.TopIndex = 0;
 				for (int wIndex = wCount - 1; wIndex >= 0; wIndex--)
 					this.delete_urls_listbox.Items.RemoveAt(wList[wIndex]);
 				wSubKey.Flush();
@@ -309,7 +312,7 @@ namespace CleanCache
 			{
 				RegistryKey wRoot = Registry.CurrentUser;
 				RegistryKey wSubKey = wRoot.OpenSubKey(SavedURLsRegistryKey, true);
-				int[] wList = new int[500];
+				int[] wList = new int[this.save_urls_listbox.SelectedIndices.Count];
 				int wCount = 0;
 				foreach (int wIndex in this.save_urls_listbox.SelectedIndices)
 				{
@@ -332,6 +335,7 @@ namespace CleanCache
 					}
 					catch{};
 				}
+				this.save_urls_listbox.TopIndex = 0;
 				for (int wIndex = wCount - 1; wIndex >= 0; wIndex--)
 					this.save_urls_listbox.Items.RemoveAt(wList[wIndex]);
 				wSubKey.Flush();
@@ -349,7 +353,7 @@ namespace CleanCache
 			{
 				RegistryKey wRoot = Registry.CurrentUser;
 				RegistryKey wSubKey = wRoot.OpenSubKey(SavedURLsRegistryKey, true);
-				int[] wList = new int[500];
+				int[] wList = new int[this.save_urls_listbox.SelectedIndices.Count];
 				int wCount = 0;
 				foreach (int wIndex in this.save_urls_listbox.SelectedIndices)
 				{
@@ -370,6 +374,7 @@ namespace CleanCache
 					}
 					catch{};
 				}
+				this.save_urls_listbox.TopIndex = 0;
 				for (int wIndex = wCount - 1; wIndex >= 0; wIndex--)
 					this.save_urls_listbox.Items.RemoveAt(wList[wIndex]);
 				wSubKey.Flush();

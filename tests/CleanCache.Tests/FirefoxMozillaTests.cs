@@ -253,15 +253,14 @@ namespace CleanCache.Tests
 			Assert.Equal(2, delete.Items.Count);
 			cookies.Close();
 
-			// loaded but not shown: Mono's ListBox fails to paint a scrolled list that was emptied
 			var logins = new FirefoxLogins();
-			Sandbox.Click(logins, "FirefoxLogins_Load");
+			logins.Show();
 			Sandbox.Click(logins, "firefox_save_all_passwords_button_Click");
 			Assert.Equal(502, Box.ValueNames(Key("Firefox", "ff4e") + "\\Saved Logins").Length);
 			Sandbox.Click(logins, "firefox_delete_all_passwords_button_Click");
 			Assert.Empty(Box.ValueNames(Key("Firefox", "ff4e") + "\\Saved Logins"));
 			Assert.Equal(502, Sandbox.Field<ListBox>(logins, "firefox_delete_passwords_listbox").Items.Count);
-			logins.Dispose();
+			logins.Close();
 		}
 
 		[Fact]
