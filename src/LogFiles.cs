@@ -185,9 +185,14 @@ namespace CleanCache {
 	  return;
 	}
 
-	// The wipe result is ignored, so the file is deleted even if overwriting failed.
+	// The wipe result is ignored, so the file is deleted even if overwriting failed. A file that
+	// cannot be deleted stays listed.
 	GutmannWipeFile(FilePathName);
-	LogFile.Delete();
+	try {
+	  LogFile.Delete();
+	} catch {
+	  return;
+	}
 
 	logfiles_listbox.Items.RemoveAt(logfiles_listbox.SelectedIndex);
       }
@@ -206,11 +211,15 @@ namespace CleanCache {
 	try {
 	  LogFile = new FileInfo(FilePathName);
 	} catch {
-	  // Stops at the first path that fails. Later entries stay listed and on disk.
+	  // Stops at the first path or delete that fails. Later entries stay listed and on disk.
 	  break;
 	}
 	GutmannWipeFile(FilePathName);
-	LogFile.Delete();
+	try {
+	  LogFile.Delete();
+	} catch {
+	  break;
+	}
 
 	//remove the first one from the list
 	logfiles_listbox.Items.RemoveAt(0);

@@ -201,7 +201,7 @@ namespace CleanCache.Tests
 		{
 			Form1 form = Session.OpenMainWindow();
 			LogFiles dialog = null;
-			string bin = Path.Combine(Session.Box.Root, "notepad-bin"), opened = Path.Combine(bin, "opened"), path = Environment.GetEnvironmentVariable("PATH");
+			string locked = null, bin = Path.Combine(Session.Box.Root, "notepad-bin"), opened = Path.Combine(bin, "opened"), path = Environment.GetEnvironmentVariable("PATH");
 			try
 			{
 				Tick(form, "create_logs_checkbox");
@@ -232,9 +232,23 @@ namespace CleanCache.Tests
 				Sandbox.Click(dialog, "delete_button_Click");
 				Assert.False(File.Exists(log));
 				Assert.DoesNotContain(Path.GetFileName(log), list.Items.Cast<string>());
+
+				// a log that cannot be deleted (held, as another program's open file is on Windows) stays listed
+				locked = Session.Box.MakeFile(Path.Combine(Path.GetDirectoryName(log), "held.log"));
+				System.Diagnostics.Process.Start("chattr", "+i \"" + locked + "\"").WaitForExit();
+				dialog.Close();
+				dialog = new LogFiles();
+				dialog.Show();
+				list = Sandbox.Field<ListBox>(dialog, "logfiles_listbox");
+				list.SelectedItem = "held.log";
+				Sandbox.Click(dialog, "delete_button_Click");
+				Assert.True(File.Exists(locked));
+				Assert.Contains("held.log", list.Items.Cast<string>());
 			}
 			finally
 			{
+				if (locked != null) System.Diagnostics.Process.Start("chattr", "-i \"" + locked + "\"").WaitForExit();
+				if (locked != null) File.Delete(locked);
 				Environment.SetEnvironmentVariable("PATH", path);
 				if (dialog != null) dialog.Close();
 				Reset(form);
