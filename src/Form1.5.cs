@@ -179,8 +179,7 @@ namespace CleanCache
 			// 
 			// helpProvider1
 			// 
-			this.helpProvider1.HelpNamespace = "C:\\Documents and Settings\\jdoe\\My Documents\\Visual Studio Projects\\CleanCache" +
-				"\\bin\\Release\\CLEANCACHEHELP.CHM";
+			this.helpProvider1.HelpNamespace = System.Windows.Forms.Application.StartupPath + "\\CleanCacheHelp.htm";
 			// 
 			// mozilla_start_timer
 			// 
