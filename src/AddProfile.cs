@@ -440,13 +440,12 @@ namespace CleanCache
 					DirectoryInfo [] dirs = dir.GetDirectories();
 					foreach (DirectoryInfo di in dirs)
 					{
-						DirectoryInfo di2 = new DirectoryInfo(di.FullName);
-						DirectoryInfo [] dirs2 = di2.GetDirectories();
-						foreach (DirectoryInfo di3 in dirs2)
+						DirectoryInfo [] subDirs = di.GetDirectories();
+						foreach (DirectoryInfo subDir in subDirs)
 						{
-							string [] names = di3.FullName.Split(Convert.ToChar("\\"), '/');
-							MainKey.SetValue(names[names.Length - 2], di3.FullName);
-							CreateProfile(names[names.Length - 2], di3.FullName);
+							string [] names = subDir.FullName.Split('\\', '/');
+							MainKey.SetValue(names[names.Length - 2], subDir.FullName);
+							CreateProfile(names[names.Length - 2], subDir.FullName);
 						}
 					}
 				}
@@ -629,18 +628,17 @@ namespace CleanCache
 					DirectoryInfo [] dirs = dir.GetDirectories();
 					foreach (DirectoryInfo di in dirs)
 					{
-						DirectoryInfo di2 = new DirectoryInfo(di.FullName);
-						DirectoryInfo [] dirs2 = di2.GetDirectories();
-						foreach (DirectoryInfo di3 in dirs2)
+						DirectoryInfo [] subDirs = di.GetDirectories();
+						foreach (DirectoryInfo subDir in subDirs)
 						{
 							// Each profile is named after its parent folder. For
 							// "C:\P\Profiles\default\x1.slt" the split ends with "default",
 							// "x1.slt", so Length - 2 gives "default". Several folders under one
 							// parent share that name, and the last one enumerated becomes the
 							// stored value.
-							string [] names = di3.FullName.Split(Convert.ToChar("\\"), '/');
-							MainKey.SetValue(names[names.Length - 2], di3.FullName);
-							CreateProfile(names[names.Length - 2], di3.FullName);
+							string [] names = subDir.FullName.Split('\\', '/');
+							MainKey.SetValue(names[names.Length - 2], subDir.FullName);
+							CreateProfile(names[names.Length - 2], subDir.FullName);
 						}
 					}
 				}

@@ -222,15 +222,15 @@ namespace CleanCache
 				return;
 			}
 
-			string[] logins2 = regkey.GetValueNames();
+			string[] savedLogins = regkey.GetValueNames();
 			
 			regkey.Close();
 			
-			if(logins2.Length > 0)
+			if(savedLogins.Length > 0)
 			{
-				foreach(string login2 in logins2)
+				foreach(string savedLogin in savedLogins)
 				{
-					firefox_save_passwords_listbox.Items.Add(login2);
+					firefox_save_passwords_listbox.Items.Add(savedLogin);
 				}
 			}
 		
@@ -266,7 +266,7 @@ namespace CleanCache
 		//Returns firefox logins
 		private String[] GetFirefoxLogins()
 		{
-			// Unfilled slots stay null, and on a failed open the whole array is null, which the
+			// Unfilled slots stay null, and on a failed open no slot is filled, which the
 			// caller reads as no logins.
 			String[] Logins = new String[10000];
 
@@ -280,37 +280,37 @@ namespace CleanCache
 				return Logins;
 			}
 
-			String Temp;
+			String line;
 			int j = 0;
 
-			bool flag = false; //Signals we have a login
+			bool loginFollows = false; //Signals we have a login
 
-			while(((Temp = sr.ReadLine()) != null))
+			while(((line = sr.ReadLine()) != null))
 			{
 				try
 				{
-					if(Temp[0] == 35) continue; //Ignore #
+					if(line[0] == 35) continue; //Ignore #
 				}
 				catch{}
 
 				try
 				{
-					// On an empty line Temp[0] throws, and this catch skips the line without
-					// clearing flag, so the next non-empty line is still taken as the login.
-					if(Temp[0] == 46) //46 means next line is a secure login
+					// On an empty line, line[0] throws, and this catch skips the line without
+					// clearing loginFollows, so the next non-empty line is still taken as the login.
+					if(line[0] == 46) //46 means next line is a secure login
 					{
-						flag = true;
+						loginFollows = true;
 						continue;
 					}
 				}
 				catch{continue;}
 
-				if(flag == true)
-					if(Temp != null)
+				if(loginFollows == true)
+					if(line != null)
 					{
-						Logins[j] = Temp;
+						Logins[j] = line;
 						j++;
-						flag = false;
+						loginFollows = false;
 					}
 			}
 
@@ -323,7 +323,7 @@ namespace CleanCache
 		private String[] GetMozillaLogins()
 		{
 			String[] Logins = new String[5000];
-			String Temp;
+			String line;
 			String location = "";
 
 			StreamReader sr;
@@ -347,30 +347,30 @@ namespace CleanCache
 
 			int j = 0;
 
-			bool flag = false; //Signals we have a login
+			bool loginFollows = false; //Signals we have a login
 
-			while(((Temp = sr.ReadLine()) != null))
+			while(((line = sr.ReadLine()) != null))
 			{
 				try
 				{
-					if(Temp[0] == 35) continue; //Ignore #
+					if(line[0] == 35) continue; //Ignore #
 				}
 				catch{}
 
-				if(Temp.Length == 0) continue;
+				if(line.Length == 0) continue;
 				
 				// Unlike the Firefox reader, a '.' line does not skip the rest of the loop, and
 				// empty lines were dropped above.
-				if(Temp[0] == 46) //46 means next line is a secure login
+				if(line[0] == 46) //46 means next line is a secure login
 				{
-					flag = true;
+					loginFollows = true;
 				}
-				else if(flag == true)
-						if(Temp != null)
+				else if(loginFollows == true)
+						if(line != null)
 						{
-							Logins[j] = Temp;
+							Logins[j] = line;
 							j++;
-							flag = false;
+							loginFollows = false;
 						}
 			}
 
@@ -411,23 +411,23 @@ namespace CleanCache
 					selectedindices[i++] = j;
 				}
 
-				foreach(string o in firefox_delete_passwords_listbox.SelectedItems)
+				foreach(string login in firefox_delete_passwords_listbox.SelectedItems)
 				{
-					firefox_save_passwords_listbox.Items.Add(o); //add the login
+					firefox_save_passwords_listbox.Items.Add(login); //add the login
 
-					if(o.Length > SaveLoginLength)
+					if(login.Length > SaveLoginLength)
 					{
 						// The extent only grows, eight pixels per character: a 30-character login
 						// gives 240. The static length lasts across openings of the dialog.
-						firefox_save_passwords_listbox.HorizontalExtent = o.Length * 8;
-						SaveLoginLength = o.Length;
+						firefox_save_passwords_listbox.HorizontalExtent = login.Length * 8;
+						SaveLoginLength = login.Length;
 					}
 
 					try
 					{
 						// The login itself is the value name and the data is unused; a name's
 						// presence under the key marks the login as kept.
-						regkey.SetValue(o, 0); //Register it in the registry
+						regkey.SetValue(login, 0); //Register it in the registry
 					}
 					catch{}
 				}
@@ -478,21 +478,21 @@ namespace CleanCache
 					selectedindices[i++] = j;
 				}
 
-				foreach(string o in firefox_save_passwords_listbox.SelectedItems)
+				foreach(string login in firefox_save_passwords_listbox.SelectedItems)
 				{
-					firefox_delete_passwords_listbox.Items.Add(o); //add the login
+					firefox_delete_passwords_listbox.Items.Add(login); //add the login
 
-					if(o.Length > DeleteLoginLength)
+					if(login.Length > DeleteLoginLength)
 					{
-						firefox_delete_passwords_listbox.HorizontalExtent = o.Length * 8;
-						DeleteLoginLength = o.Length;
+						firefox_delete_passwords_listbox.HorizontalExtent = login.Length * 8;
+						DeleteLoginLength = login.Length;
 					}
 
 					try
 					{
 						// The true argument makes a missing value throw, and the empty catch
 						// ignores it so the remaining selected items still move.
-						regkey.DeleteValue(o, true); // Delete it from the registry
+						regkey.DeleteValue(login, true); // Delete it from the registry
 					}
 					catch{}
 				}
@@ -546,19 +546,19 @@ namespace CleanCache
 					selectedindices[i++] = j;
 				}
 
-				foreach(string o in firefox_delete_passwords_listbox.SelectedItems)
+				foreach(string login in firefox_delete_passwords_listbox.SelectedItems)
 				{
-					firefox_save_passwords_listbox.Items.Add(o); //add the login
+					firefox_save_passwords_listbox.Items.Add(login); //add the login
 
-					if(o.Length > SaveLoginLength)
+					if(login.Length > SaveLoginLength)
 					{
-						firefox_save_passwords_listbox.HorizontalExtent = o.Length * 8;
-						SaveLoginLength = o.Length;
+						firefox_save_passwords_listbox.HorizontalExtent = login.Length * 8;
+						SaveLoginLength = login.Length;
 					}
 
 					try
 					{
-						regkey.SetValue(o, 0); //Register it in the registry
+						regkey.SetValue(login, 0); //Register it in the registry
 					}
 					catch{}
 				}
@@ -609,19 +609,19 @@ namespace CleanCache
 					selectedindices[i++] = j;
 				}
 
-				foreach(string o in firefox_save_passwords_listbox.SelectedItems)
+				foreach(string login in firefox_save_passwords_listbox.SelectedItems)
 				{
-					firefox_delete_passwords_listbox.Items.Add(o); //add the login
+					firefox_delete_passwords_listbox.Items.Add(login); //add the login
 
-					if(o.Length > DeleteLoginLength)
+					if(login.Length > DeleteLoginLength)
 					{
-						firefox_delete_passwords_listbox.HorizontalExtent = o.Length * 8;
-						DeleteLoginLength = o.Length;
+						firefox_delete_passwords_listbox.HorizontalExtent = login.Length * 8;
+						DeleteLoginLength = login.Length;
 					}
 
 					try
 					{
-						regkey.DeleteValue(o, true); // Delete it from the registry
+						regkey.DeleteValue(login, true); // Delete it from the registry
 					}
 					catch{}
 				}

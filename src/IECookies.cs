@@ -262,8 +262,7 @@ namespace CleanCache
             // SelectedIndex is -1 when nothing is selected, so the click does nothing.
             if(delete_cookies_listbox.SelectedIndex >= 0)
             {
-                RegistryKey key=Registry.CurrentUser;
-                key=key.OpenSubKey(SavedCookiesRegistryKey,true);
+                RegistryKey key=Registry.CurrentUser.OpenSubKey(SavedCookiesRegistryKey,true);
                 // OpenSubKey returns null when the key is absent. Nothing moves between the lists
                 // then.
                 if(key==null) return;
@@ -311,8 +310,7 @@ namespace CleanCache
                 delete_cookies_listbox.SetSelected(j,true);
             if(delete_cookies_listbox.SelectedIndex >= 0)
             {
-                RegistryKey key=Registry.CurrentUser;
-                key=key.OpenSubKey(SavedCookiesRegistryKey,true);
+                RegistryKey key=Registry.CurrentUser.OpenSubKey(SavedCookiesRegistryKey,true);
                 if(key==null) return;
 
                 int []indexes = new int[delete_cookies_listbox.SelectedIndices.Count];
@@ -346,8 +344,7 @@ namespace CleanCache
         {
             if(save_cookies_listbox.SelectedIndex >= 0)
             {
-                RegistryKey key=Registry.CurrentUser;
-                key=key.OpenSubKey(SavedCookiesRegistryKey,true);
+                RegistryKey key=Registry.CurrentUser.OpenSubKey(SavedCookiesRegistryKey,true);
                 if(key==null) return;
 
                 int []indexes = new int[save_cookies_listbox.SelectedIndices.Count];
@@ -386,8 +383,7 @@ namespace CleanCache
                 save_cookies_listbox.SetSelected(j,true);
             if(save_cookies_listbox.SelectedIndex >= 0)
             {
-                RegistryKey key=Registry.CurrentUser;
-                key=key.OpenSubKey(SavedCookiesRegistryKey,true);
+                RegistryKey key=Registry.CurrentUser.OpenSubKey(SavedCookiesRegistryKey,true);
                 if(key==null) return;
 
                 int []indexes = new int[save_cookies_listbox.SelectedIndices.Count];
@@ -426,8 +422,7 @@ namespace CleanCache
         {
             if(save_cookies_listbox.SelectedIndex >= 0)
             {
-                RegistryKey key=Registry.CurrentUser;
-                key=key.OpenSubKey(SavedCookiesRegistryKey,true);
+                RegistryKey key=Registry.CurrentUser.OpenSubKey(SavedCookiesRegistryKey,true);
                 // Returns false only when the saved-cookies key does not exist. The key is opened,
                 // never created, so nothing is deleted in that case.
                 if(key==null) return false;

@@ -217,8 +217,7 @@ namespace CleanCache
 		{
 			if (delete_urls_listbox.SelectedIndex >= 0)
 			{
-				RegistryKey wRoot = Registry.CurrentUser;
-				RegistryKey wSubKey = wRoot.OpenSubKey(SavedURLsRegistryKey, true);
+				RegistryKey wSubKey = Registry.CurrentUser.OpenSubKey(SavedURLsRegistryKey, true);
 				// The saved key is never created here. If it is missing, nothing moves.
 				if (wSubKey == null)
 					return;
@@ -272,8 +271,7 @@ namespace CleanCache
 			// This is false when the delete list is empty, so nothing is opened or written.
 			if (this.delete_urls_listbox.SelectedIndex >= 0)
 			{
-				RegistryKey wRoot = Registry.CurrentUser;
-				RegistryKey wSubKey = wRoot.OpenSubKey(SavedURLsRegistryKey, true);
+				RegistryKey wSubKey = Registry.CurrentUser.OpenSubKey(SavedURLsRegistryKey, true);
 				if (wSubKey == null)
 					return;
 				int[] wList = new int[this.delete_urls_listbox.SelectedIndices.Count];
@@ -310,8 +308,7 @@ namespace CleanCache
 		{
 			if (this.save_urls_listbox.SelectedIndex >= 0)
 			{
-				RegistryKey wRoot = Registry.CurrentUser;
-				RegistryKey wSubKey = wRoot.OpenSubKey(SavedURLsRegistryKey, true);
+				RegistryKey wSubKey = Registry.CurrentUser.OpenSubKey(SavedURLsRegistryKey, true);
 				int[] wList = new int[this.save_urls_listbox.SelectedIndices.Count];
 				int wCount = 0;
 				foreach (int wIndex in this.save_urls_listbox.SelectedIndices)
@@ -351,8 +348,7 @@ namespace CleanCache
 			}
 			if (this.save_urls_listbox.SelectedIndex >= 0)
 			{
-				RegistryKey wRoot = Registry.CurrentUser;
-				RegistryKey wSubKey = wRoot.OpenSubKey(SavedURLsRegistryKey, true);
+				RegistryKey wSubKey = Registry.CurrentUser.OpenSubKey(SavedURLsRegistryKey, true);
 				int[] wList = new int[this.save_urls_listbox.SelectedIndices.Count];
 				int wCount = 0;
 				foreach (int wIndex in this.save_urls_listbox.SelectedIndices)
@@ -393,8 +389,7 @@ namespace CleanCache
 		private String[] GetSavedURLs()
 		{
 			String[] wUrls;
-			RegistryKey wRoot = Registry.CurrentUser;
-			RegistryKey wSubKey = wRoot.OpenSubKey(SavedURLsRegistryKey);
+			RegistryKey wSubKey = Registry.CurrentUser.OpenSubKey(SavedURLsRegistryKey);
 			if (wSubKey == null)
 				return null;
 			wUrls = wSubKey.GetValueNames();  
@@ -408,8 +403,7 @@ namespace CleanCache
 			// Unused slots stay null, and Load stops at the first null. When the key is missing,
 			// the all-null array yields no entries.
 			String [] wAllUrls = new String[5000];
-			RegistryKey wRoot = Registry.CurrentUser;
-			RegistryKey wSubKey = wRoot.OpenSubKey(@"Software\Microsoft\Internet Explorer\TypedURLs");
+			RegistryKey wSubKey = Registry.CurrentUser.OpenSubKey(@"Software\Microsoft\Internet Explorer\TypedURLs");
 			if (wSubKey == null)
 				return wAllUrls;
 			string[] wValueNames = wSubKey.GetValueNames();  
@@ -434,12 +428,11 @@ namespace CleanCache
 			save_urls_listbox.Items.Clear();
 			String [] wAllUrls = GetTypedURLs();
 
-			RegistryKey wRoot = Registry.CurrentUser;
-			wRoot = wRoot.OpenSubKey(SavedURLsRegistryKey, true);
+			RegistryKey wSubKey = Registry.CurrentUser.OpenSubKey(SavedURLsRegistryKey, true);
 			// With no saved key, Load returns before any typed URL is listed.
-			if (wRoot == null)
+			if (wSubKey == null)
 				return;
-			String[] wAllSavedUrls = wRoot.GetValueNames();
+			String[] wAllSavedUrls = wSubKey.GetValueNames();
 			foreach(String wSavedUrl in wAllSavedUrls)
 			{
 				save_urls_listbox.Items.Add(wSavedUrl);
@@ -449,19 +442,19 @@ namespace CleanCache
 					SaveURLLength = wSavedUrl.Length;
 				}
 			}
-			wRoot.Close();
-			for (int wCount = 0; wCount < wAllUrls.Length; wCount++)
+			wSubKey.Close();
+			for (int wIndex = 0; wIndex < wAllUrls.Length; wIndex++)
 			{
-				if (wAllUrls[wCount] == null)
+				if (wAllUrls[wIndex] == null)
 					return;
 				// Typed URLs already in the keep list are not offered for deletion.
-				if (!this.save_urls_listbox.Items.Contains(wAllUrls[wCount]))
+				if (!this.save_urls_listbox.Items.Contains(wAllUrls[wIndex]))
 				{
-					delete_urls_listbox.Items.Add(wAllUrls[wCount]);
-					if (wAllUrls[wCount].Length > DeleteURLLength)
+					delete_urls_listbox.Items.Add(wAllUrls[wIndex]);
+					if (wAllUrls[wIndex].Length > DeleteURLLength)
 					{
-						this.delete_urls_listbox.HorizontalExtent = wAllUrls[wCount].Length * 8;
-						DeleteURLLength = wAllUrls[wCount].Length;
+						this.delete_urls_listbox.HorizontalExtent = wAllUrls[wIndex].Length * 8;
+						DeleteURLLength = wAllUrls[wIndex].Length;
 					}
 				}
 			}

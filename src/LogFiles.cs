@@ -137,8 +137,7 @@ namespace CleanCache {
     private void LogFiles_Load(object sender, System.EventArgs e)
     {
       AutoScaleBaseSize = new System.Drawing.Size(5, 13);
-      int CreateLogFile = GetOptionValue("Create Log Files");
-      if (CreateLogFile == 1) {
+      if (GetOptionValue("Create Log Files") == 1) {
 	// Setting Checked here raises CheckedChanged, which writes the same value 1 back to the
 	// registry.
 	logfiles_checkbox.Checked = true;
@@ -153,8 +152,7 @@ namespace CleanCache {
       // Only file names go into the list. The handlers below rebuild the full path by joining
       // LogPathName and the name with a backslash.
       DirectoryInfo LogDirectory = new DirectoryInfo(LogPathName);
-      FileInfo[] LogFiles = LogDirectory.GetFiles();
-      foreach (FileInfo log in LogFiles) {
+      foreach (FileInfo log in LogDirectory.GetFiles()) {
 	logfiles_listbox.Items.Add(log.Name);
       }
     }
@@ -201,8 +199,8 @@ namespace CleanCache {
     private void delete_all_logs_button_Click(object sender, System.EventArgs e) {
       // The count is taken before the loop because each pass removes index 0 and shrinks the list.
       // With 3 entries there are 3 passes.
-      int items = logfiles_listbox.Items.Count;
-      for (int i=0; i<items; i++) {
+      int count = logfiles_listbox.Items.Count;
+      for (int i=0; i<count; i++) {
 	//select the first one
 	logfiles_listbox.SetSelected(0, true);
 
@@ -302,7 +300,7 @@ namespace CleanCache {
     /// Writes only if the Options key already exists; the key is never created here.
     /// </summary>
     private void SetOptionValue(String OptionName, int Value) {
-      // get the option value
+      // set the option value
       RegistryKey rkKey;
       rkKey = Registry.CurrentUser.OpenSubKey(OptionsRegistryKey, true);
       if (rkKey == null) {

@@ -168,7 +168,7 @@ namespace CleanCache {
       profiles_listview.Items.Clear();
 
       int i=0;
-      String[] ValueName;
+      String[] ValueNames;
       String ValueData="";
 
       String ManageRegistryKey = "Software\\PrisaFen\\CleanCache 3.0\\" + BrowserName + " Profiles";
@@ -179,12 +179,12 @@ namespace CleanCache {
       }
 
       try {
-	ValueName = rkKey.GetValueNames();
+	ValueNames = rkKey.GetValueNames();
       } catch {
 	return;
       }
 	
-      foreach (String profile in ValueName) {
+      foreach (String profile in ValueNames) {
 
 	try {
 	  ValueData = (String) rkKey.GetValue(profile);
@@ -257,7 +257,7 @@ namespace CleanCache {
     /// </summary>
     private void delete_button_Click(object sender, System.EventArgs e) {
       String ManageProfileRegistryKey = "Software\\PrisaFen\\CleanCache 3.0\\" + BrowserName + " Profiles";
-      String MozillaCleanCacheRegistryKey = "Software\\PrisaFen\\CleanCache 3.0\\" + BrowserName + "\\";
+      String BrowserCleanCacheRegistryKey = "Software\\PrisaFen\\CleanCache 3.0\\" + BrowserName + "\\";
 
       RegistryKey rkManageProfileKey;
       rkManageProfileKey = Registry.CurrentUser.OpenSubKey(ManageProfileRegistryKey, true);
@@ -265,18 +265,15 @@ namespace CleanCache {
 	return;
       }
 
-      RegistryKey rkMozillaCleanCacheKey;
-      rkMozillaCleanCacheKey = Registry.CurrentUser.OpenSubKey(MozillaCleanCacheRegistryKey, true);
-      if (rkMozillaCleanCacheKey == null) {
+      RegistryKey rkBrowserCleanCacheKey;
+      rkBrowserCleanCacheKey = Registry.CurrentUser.OpenSubKey(BrowserCleanCacheRegistryKey, true);
+      if (rkBrowserCleanCacheKey == null) {
         rkManageProfileKey.Close();
         return;
       }
 
 
-      ListView.CheckedListViewItemCollection checked_items;
-      checked_items = profiles_listview.CheckedItems;
-
-      foreach (ListViewItem lvi in checked_items) {
+      foreach (ListViewItem lvi in profiles_listview.CheckedItems) {
 	String ProfileName = lvi.SubItems[1].Text;
 	for (int i=0; i<profiles_listview.Items.Count; i++) {
 	  ListViewItem this_lvi = profiles_listview.Items[i];
@@ -289,14 +286,14 @@ namespace CleanCache {
 	      rkManageProfileKey.DeleteValue(ProfileName);
 	      profiles_listview.Items.RemoveAt(i);
 	      i=0;
-	      rkMozillaCleanCacheKey.DeleteSubKeyTree(ProfileName);
+	      rkBrowserCleanCacheKey.DeleteSubKeyTree(ProfileName);
 	    } catch {
 	    }
 	  }
 	}
       }
       rkManageProfileKey.Close();
-      rkMozillaCleanCacheKey.Close();
+      rkBrowserCleanCacheKey.Close();
     }
   }
 }
