@@ -79,7 +79,7 @@ namespace CleanCache
             this.clean_mozilla_download_checkbox.Size = new System.Drawing.Size(208, 16);
             this.clean_mozilla_download_checkbox.TabIndex = 59;
             this.clean_mozilla_download_checkbox.Text = "Clean Mozilla Download History";
-            this.clean_mozilla_download_checkbox.Click += new System.EventHandler(this.MozillaOptonChanged);
+            this.clean_mozilla_download_checkbox.Click += new System.EventHandler(this.MozillaOptionChanged);
             // 
             // mozilla_default_profile_button
             // 
@@ -137,7 +137,7 @@ namespace CleanCache
             this.clean_mozilla_typed_urls_checkbox.Size = new System.Drawing.Size(176, 16);
             this.clean_mozilla_typed_urls_checkbox.TabIndex = 54;
             this.clean_mozilla_typed_urls_checkbox.Text = "Clean Mozilla Typed URLs";
-            this.clean_mozilla_typed_urls_checkbox.Click += new System.EventHandler(this.MozillaOptonChanged);
+            this.clean_mozilla_typed_urls_checkbox.Click += new System.EventHandler(this.MozillaOptionChanged);
             // 
             // label35
             // 
@@ -183,7 +183,7 @@ namespace CleanCache
             this.mozilla_windows_shutdown_checkbox.Size = new System.Drawing.Size(160, 16);
             this.mozilla_windows_shutdown_checkbox.TabIndex = 50;
             this.mozilla_windows_shutdown_checkbox.Text = "Windows Shutdown";
-            this.mozilla_windows_shutdown_checkbox.Click += new System.EventHandler(this.MozillaOptonChanged);
+            this.mozilla_windows_shutdown_checkbox.Click += new System.EventHandler(this.MozillaOptionChanged);
             // 
             // mozilla_close_checkbox
             // 
@@ -193,7 +193,7 @@ namespace CleanCache
             this.mozilla_close_checkbox.Size = new System.Drawing.Size(160, 16);
             this.mozilla_close_checkbox.TabIndex = 49;
             this.mozilla_close_checkbox.Text = "Mozilla Browser Close";
-            this.mozilla_close_checkbox.Click += new System.EventHandler(this.MozillaOptonChanged);
+            this.mozilla_close_checkbox.Click += new System.EventHandler(this.MozillaOptionChanged);
             this.mozilla_close_checkbox.CheckedChanged += new System.EventHandler(this.mozilla_close_checkbox_CheckedChanged);
             // 
             // mozilla_windows_start_checkbox
@@ -204,7 +204,7 @@ namespace CleanCache
             this.mozilla_windows_start_checkbox.Size = new System.Drawing.Size(160, 16);
             this.mozilla_windows_start_checkbox.TabIndex = 48;
             this.mozilla_windows_start_checkbox.Text = "Windows Start";
-            this.mozilla_windows_start_checkbox.Click += new System.EventHandler(this.MozillaOptonChanged);
+            this.mozilla_windows_start_checkbox.Click += new System.EventHandler(this.MozillaOptionChanged);
             // 
             // label37
             // 
@@ -258,7 +258,7 @@ namespace CleanCache
             this.clean_mozilla_password_checkbox.Size = new System.Drawing.Size(152, 32);
             this.clean_mozilla_password_checkbox.TabIndex = 43;
             this.clean_mozilla_password_checkbox.Text = "Clean Mozilla Saved Username/Passwords";
-            this.clean_mozilla_password_checkbox.Click += new System.EventHandler(this.MozillaOptonChanged);
+            this.clean_mozilla_password_checkbox.Click += new System.EventHandler(this.MozillaOptionChanged);
             // 
             // clean_mozilla_autocomplete_checkbox
             // 
@@ -268,7 +268,7 @@ namespace CleanCache
             this.clean_mozilla_autocomplete_checkbox.Size = new System.Drawing.Size(192, 16);
             this.clean_mozilla_autocomplete_checkbox.TabIndex = 42;
             this.clean_mozilla_autocomplete_checkbox.Text = "Clean Mozilla Autocomplete";
-            this.clean_mozilla_autocomplete_checkbox.Click += new System.EventHandler(this.MozillaOptonChanged);
+            this.clean_mozilla_autocomplete_checkbox.Click += new System.EventHandler(this.MozillaOptionChanged);
             // 
             // clean_mozilla_cookies_checkbox
             // 
@@ -278,7 +278,7 @@ namespace CleanCache
             this.clean_mozilla_cookies_checkbox.Size = new System.Drawing.Size(160, 16);
             this.clean_mozilla_cookies_checkbox.TabIndex = 41;
             this.clean_mozilla_cookies_checkbox.Text = "Clean Mozilla Cookies";
-            this.clean_mozilla_cookies_checkbox.Click += new System.EventHandler(this.MozillaOptonChanged);
+            this.clean_mozilla_cookies_checkbox.Click += new System.EventHandler(this.MozillaOptionChanged);
             // 
             // clean_mozilla_history_checkbox
             // 
@@ -288,7 +288,7 @@ namespace CleanCache
             this.clean_mozilla_history_checkbox.Size = new System.Drawing.Size(152, 16);
             this.clean_mozilla_history_checkbox.TabIndex = 40;
             this.clean_mozilla_history_checkbox.Text = "Clean Mozilla History";
-            this.clean_mozilla_history_checkbox.Click += new System.EventHandler(this.MozillaOptonChanged);
+            this.clean_mozilla_history_checkbox.Click += new System.EventHandler(this.MozillaOptionChanged);
             // 
             // clean_mozilla_cache_checkbox
             // 
@@ -298,7 +298,7 @@ namespace CleanCache
             this.clean_mozilla_cache_checkbox.Size = new System.Drawing.Size(144, 16);
             this.clean_mozilla_cache_checkbox.TabIndex = 39;
             this.clean_mozilla_cache_checkbox.Text = "Clean Mozilla Cache";
-            this.clean_mozilla_cache_checkbox.Click += new System.EventHandler(this.MozillaOptonChanged);
+            this.clean_mozilla_cache_checkbox.Click += new System.EventHandler(this.MozillaOptionChanged);
             // 
             // FirefoxPage
             // 

@@ -626,7 +626,7 @@ namespace CleanCache
 			this.groupBox5.Controls.Add(this.label21);
 			this.groupBox5.Controls.Add(this.number_of_wipes_numericupdown);
 			this.groupBox5.Controls.Add(this.do_not_delete_files_checkbox);
-			this.groupBox5.Controls.Add(this.nsa_radiobutton);
+			this.groupBox5.Controls.Add(this.gutmann_radiobutton);
 			this.groupBox5.Controls.Add(this.dod_radiobutton);
 			this.groupBox5.Controls.Add(this.specific_number_radiobutton);
 			this.groupBox5.Controls.Add(this.secure_wiping_checkbox);
@@ -710,17 +710,17 @@ namespace CleanCache
 			this.do_not_delete_files_checkbox.CheckedChanged += new System.EventHandler(this.do_not_delete_files_checkbox_CheckedChanged);
 			this.do_not_delete_files_checkbox.Visible = false;
 			// 
-			// nsa_radiobutton
+			// gutmann_radiobutton
 			// 
-			this.nsa_radiobutton.BackColor = System.Drawing.Color.Transparent;
-			this.nsa_radiobutton.Font = new System.Drawing.Font("Verdana", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((System.Byte)(0)));
-			this.nsa_radiobutton.ForeColor = System.Drawing.Color.Black;
-			this.nsa_radiobutton.Location = new System.Drawing.Point(32, 72);
-			this.nsa_radiobutton.Name = "nsa_radiobutton";
-			this.nsa_radiobutton.Size = new System.Drawing.Size(184, 16);
-			this.nsa_radiobutton.TabIndex = 28;
-			this.nsa_radiobutton.Text = "Gutmann (35 pass)";
-			this.nsa_radiobutton.CheckedChanged += new System.EventHandler(this.nsa_radiobutton_CheckedChanged);
+			this.gutmann_radiobutton.BackColor = System.Drawing.Color.Transparent;
+			this.gutmann_radiobutton.Font = new System.Drawing.Font("Verdana", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((System.Byte)(0)));
+			this.gutmann_radiobutton.ForeColor = System.Drawing.Color.Black;
+			this.gutmann_radiobutton.Location = new System.Drawing.Point(32, 72);
+			this.gutmann_radiobutton.Name = "gutmann_radiobutton";
+			this.gutmann_radiobutton.Size = new System.Drawing.Size(184, 16);
+			this.gutmann_radiobutton.TabIndex = 28;
+			this.gutmann_radiobutton.Text = "Gutmann (35 pass)";
+			this.gutmann_radiobutton.CheckedChanged += new System.EventHandler(this.gutmann_radiobutton_CheckedChanged);
 			// 
 			// dod_radiobutton
 			// 

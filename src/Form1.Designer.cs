@@ -54,7 +54,7 @@ namespace CleanCache
             this.ie_start_checkbox = new System.Windows.Forms.CheckBox();
             this.ie_shutdown_checkbox = new System.Windows.Forms.CheckBox();
             this.ie_close_checkbox = new System.Windows.Forms.CheckBox();
-            this.clean_oe_outboxt_checkbox = new System.Windows.Forms.CheckBox();
+            this.clean_oe_outbox_checkbox = new System.Windows.Forms.CheckBox();
             this.clean_oe_deleted_checkbox = new System.Windows.Forms.CheckBox();
             this.label6 = new System.Windows.Forms.Label();
             this.cleancache_autocomplete_radiobutton = new System.Windows.Forms.RadioButton();
@@ -193,7 +193,7 @@ namespace CleanCache
             this.label21 = new System.Windows.Forms.Label();
             this.number_of_wipes_numericupdown = new System.Windows.Forms.NumericUpDown();
             this.do_not_delete_files_checkbox = new System.Windows.Forms.CheckBox();
-            this.nsa_radiobutton = new System.Windows.Forms.RadioButton();
+            this.gutmann_radiobutton = new System.Windows.Forms.RadioButton();
             this.dod_radiobutton = new System.Windows.Forms.RadioButton();
             this.specific_number_radiobutton = new System.Windows.Forms.RadioButton();
             this.secure_wiping_checkbox = new System.Windows.Forms.CheckBox();
@@ -468,7 +468,7 @@ namespace CleanCache
             this.InternetExplorerPage.Controls.Add(this.ie_start_checkbox);
             this.InternetExplorerPage.Controls.Add(this.ie_shutdown_checkbox);
             this.InternetExplorerPage.Controls.Add(this.ie_close_checkbox);
-            this.InternetExplorerPage.Controls.Add(this.clean_oe_outboxt_checkbox);
+            this.InternetExplorerPage.Controls.Add(this.clean_oe_outbox_checkbox);
             this.InternetExplorerPage.Controls.Add(this.clean_oe_deleted_checkbox);
             this.InternetExplorerPage.Controls.Add(this.label6);
             this.InternetExplorerPage.Controls.Add(this.cleancache_autocomplete_radiobutton);
@@ -679,17 +679,17 @@ namespace CleanCache
             this.ie_close_checkbox.Text = "Internet Explorer Close";
             this.ie_close_checkbox.CheckedChanged += new System.EventHandler(this.ie_close_checkbox_CheckedChanged);
             // 
-            // clean_oe_outboxt_checkbox
+            // clean_oe_outbox_checkbox
             // 
-            this.clean_oe_outboxt_checkbox.BackColor = System.Drawing.Color.Transparent;
-            this.clean_oe_outboxt_checkbox.Font = new System.Drawing.Font("Verdana", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((System.Byte)(0)));
-            this.clean_oe_outboxt_checkbox.ForeColor = System.Drawing.Color.Black;
-            this.clean_oe_outboxt_checkbox.Location = new System.Drawing.Point(360, 56);
-            this.clean_oe_outboxt_checkbox.Name = "clean_oe_outboxt_checkbox";
-            this.clean_oe_outboxt_checkbox.Size = new System.Drawing.Size(144, 16);
-            this.clean_oe_outboxt_checkbox.TabIndex = 21;
-            this.clean_oe_outboxt_checkbox.Text = "Clean Outbox Items";
-            this.clean_oe_outboxt_checkbox.CheckedChanged += new System.EventHandler(this.clean_oe_outboxt_checkbox_CheckedChanged);
+            this.clean_oe_outbox_checkbox.BackColor = System.Drawing.Color.Transparent;
+            this.clean_oe_outbox_checkbox.Font = new System.Drawing.Font("Verdana", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((System.Byte)(0)));
+            this.clean_oe_outbox_checkbox.ForeColor = System.Drawing.Color.Black;
+            this.clean_oe_outbox_checkbox.Location = new System.Drawing.Point(360, 56);
+            this.clean_oe_outbox_checkbox.Name = "clean_oe_outbox_checkbox";
+            this.clean_oe_outbox_checkbox.Size = new System.Drawing.Size(144, 16);
+            this.clean_oe_outbox_checkbox.TabIndex = 21;
+            this.clean_oe_outbox_checkbox.Text = "Clean Outbox Items";
+            this.clean_oe_outbox_checkbox.CheckedChanged += new System.EventHandler(this.clean_oe_outbox_checkbox_CheckedChanged);
             // 
             // clean_oe_deleted_checkbox
             // 

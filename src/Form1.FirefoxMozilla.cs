@@ -75,7 +75,7 @@ public partial class Form1 : System.Windows.Forms.Form
 
 	//------------------------------------------------------
 	//
-	// FirefoxOptionChanged / MozillaOptonChanged
+	// FirefoxOptionChanged / MozillaOptionChanged
 	//
 	//------------------------------------------------------
 	private void FirefoxOptionChanged(object sender, System.EventArgs e)
@@ -83,7 +83,7 @@ public partial class Form1 : System.Windows.Forms.Form
 		ChangedFirefoxOption = true;
 	}
 
-	private void MozillaOptonChanged(object sender, System.EventArgs e)
+	private void MozillaOptionChanged(object sender, System.EventArgs e)
 	{
 		ChangedMozillaOption = true;
 	}
@@ -284,7 +284,7 @@ public partial class Form1 : System.Windows.Forms.Form
 				{
 					ProfilesKey.DeleteValue(Profile);
 				}
-				foreach (string Profile in ReadProfiles("Software\\PrisaFen\\CleanCache 3.0\\" + BrowserName + "\\"))
+				foreach (string Profile in ReadSubKeyNames("Software\\PrisaFen\\CleanCache 3.0\\" + BrowserName + "\\"))
 				{
 					ProfilesKey.SetValue(Profile, GetProfilePath(BrowserName, Profile) + "");
 				}

@@ -89,7 +89,7 @@ public partial class Form1 : System.Windows.Forms.Form
 				CleanOutlookExpressStore("Sent Items.dbx");
 			}
 
-			if (clean_oe_outboxt_checkbox.Checked == true)
+			if (clean_oe_outbox_checkbox.Checked == true)
 			{
 				CleanOutlookExpressStore("Outbox.dbx");
 			}
@@ -298,12 +298,12 @@ public partial class Form1 : System.Windows.Forms.Form
 		}
 
 		string IntelliFormsKey = "Software\\Microsoft\\Internet Explorer\\IntelliForms";
-		foreach (string SubKey in ReadProfiles(IntelliFormsKey))
+		foreach (string SubKey in ReadSubKeyNames(IntelliFormsKey))
 		{
 			DeleteRegistrySubKey(IntelliFormsKey, SubKey, true);
 		}
 
-		if (ReadProfiles(IntelliFormsKey).Length == 0)
+		if (ReadSubKeyNames(IntelliFormsKey).Length == 0)
 		{
 			SetStatus("Form AutoComplete cleaned", "success");
 		}
@@ -424,7 +424,7 @@ public partial class Form1 : System.Windows.Forms.Form
 		CheckBox[] Items = {clean_tif_checkbox, clean_history_checkbox, clean_cookies_checkbox,
 			clean_tif_index_checkbox, clean_history_index_checkbox, clean_cookies_index_checkbox,
 			clean_autocomplete_checkbox, clean_typed_urls_checkbox, clean_oe_sent_checkbox,
-			clean_oe_outboxt_checkbox, clean_oe_deleted_checkbox};
+			clean_oe_outbox_checkbox, clean_oe_deleted_checkbox};
 		foreach (CheckBox Item in Items)
 		{
 			Item.Checked = Checked;
@@ -482,9 +482,9 @@ public partial class Form1 : System.Windows.Forms.Form
 		SetOptionValue("Clean OE Sent Items", clean_oe_sent_checkbox.Checked == true ? 1 : 0);
 	}
 
-	private void clean_oe_outboxt_checkbox_CheckedChanged(object sender, System.EventArgs e)
+	private void clean_oe_outbox_checkbox_CheckedChanged(object sender, System.EventArgs e)
 	{
-		SetOptionValue("Clean OE Outbox Items", clean_oe_outboxt_checkbox.Checked == true ? 1 : 0);
+		SetOptionValue("Clean OE Outbox Items", clean_oe_outbox_checkbox.Checked == true ? 1 : 0);
 	}
 
 	private void clean_oe_deleted_checkbox_CheckedChanged(object sender, System.EventArgs e)

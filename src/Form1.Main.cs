@@ -343,17 +343,15 @@ public partial class Form1 : System.Windows.Forms.Form
 		}
 
 		EventArgs e;
-		int wParam = m.Msg;
 
 		//
 		// WM_HOTKEY
 		//
-		if (wParam == 0x0312) // 0x0312 = WM_HOTKEY
+		if (m.Msg == 0x0312) // 0x0312 = WM_HOTKEY
 		{
 			e = new EventArgs();
-			// Only a WM_HOTKEY message reaches the hotkey handlers, and the value compared here is
-			// the message number itself, not its wParam.
-			if (b != null) b(this, e);
+			// Only a WM_HOTKEY message reaches the hotkey handlers.
+			if (HotKeyPressed != null) HotKeyPressed(this, e);
 			OnHotKeyPress(this, e);
 		}
 
@@ -483,52 +481,52 @@ public partial class Form1 : System.Windows.Forms.Form
 	//------------------------------------------------------
 	private bool CheckForOtherProcess()
 	{
-		Process process1;
+		Process currentProcess;
 		try
 		{
 		    // If the current process or the process list cannot be read, false is returned, so
 		    // startup continues rather than blocking on a failed check.
-		    process1 = Process.GetCurrentProcess();
+		    currentProcess = Process.GetCurrentProcess();
 		}
 		catch
 		{
 		    return false;
 		}
 
-		Process[] processCollection1;
+		Process[] processes;
 		try
 		{
-		    processCollection1 = Process.GetProcessesByName(process1.ProcessName);
+		    processes = Process.GetProcessesByName(currentProcess.ProcessName);
 		}
 		catch
 		{
 		    // looks like we can't access other processes anyway
-		    process1.Close();
-		    process1.Dispose();
+		    currentProcess.Close();
+		    currentProcess.Dispose();
 		    return false;
 		}
 
-		bool flag1 = false;
-		foreach (Process process2 in processCollection1)
+		bool found = false;
+		foreach (Process process in processes)
 		{
 		    // Processes with the same name but a different Id count as another copy; the current
 		    // process is always in the list.
-		    if (process2.Id != process1.Id)
+		    if (process.Id != currentProcess.Id)
 		    {
-				flag1 = true;
+				found = true;
 				break;
 		    }
 		}
 
-		if (flag1 == false)
+		if (found == false)
 		{
-		    process1.Close();
-		    process1.Dispose();
+		    currentProcess.Close();
+		    currentProcess.Dispose();
 		    return false;
 		}
 
-		process1.Close();
-		process1.Dispose();
+		currentProcess.Close();
+		currentProcess.Dispose();
 
 		return true;
 	}
@@ -886,37 +884,36 @@ public partial class Form1 : System.Windows.Forms.Form
 	//----------------------
 	private void SetOSLevel()
 	{
-		OperatingSystem osInfo1 = Environment.OSVersion;
-		System.Version osVersion1 = osInfo1.Version;
-		int majorVersion1 = osVersion1.Major;
-		int minorVersion1 = osVersion1.Minor;
+		System.Version osVersion = Environment.OSVersion.Version;
+		int majorVersion = osVersion.Major;
+		int minorVersion = osVersion.Minor;
 
 		// Only 5.0, 5.1 and the 4.x family set a flag; later versions, such as 6.x, leave every OS
 		// flag false.
-		if (majorVersion1 == 5)
+		if (majorVersion == 5)
 		{
 		    // Windows XP
-		    if (minorVersion1 == 1)
+		    if (minorVersion == 1)
 		    {
 				WriteLogEntry("*** OS = Windows XP ***");
 				WindowsXP = true;
 				return;
 		    }
 		    // Windows 2000
-		    else if (minorVersion1 == 0)
+		    else if (minorVersion == 0)
 		    {
 				WriteLogEntry("*** OS = Windows 2000 ***");
 				Windows2000 = true;
 				return;
 		    }
 		}
-		else if (majorVersion1 == 4)
+		else if (majorVersion == 4)
 		{
 		    // windows 95,98,nt4
 		    if (Environment.OSVersion.Platform == PlatformID.Win32Windows)
 		    {
 				// Windows 95
-				if ((minorVersion1 >= 0) && (minorVersion1 < 10))
+				if ((minorVersion >= 0) && (minorVersion < 10))
 				{
 					WriteLogEntry("*** OS = Windows 95 ***");
 					Windows95 = true;
@@ -924,7 +921,7 @@ public partial class Form1 : System.Windows.Forms.Form
 				}
 
 				// Windows 98
-				else if (minorVersion1 == 10)
+				else if (minorVersion == 10)
 				{
 					WriteLogEntry("*** OS = Windows 98 ***");
 					Windows98 = true;
@@ -932,7 +929,7 @@ public partial class Form1 : System.Windows.Forms.Form
 				}
 
 				// Windows ME
-				else if (minorVersion1 == 90)
+				else if (minorVersion == 90)
 				{
 					WriteLogEntry("*** OS = Windows ME ***");
 					WindowsME = true;
@@ -942,13 +939,13 @@ public partial class Form1 : System.Windows.Forms.Form
 			 // windows nt4
 			else if (Environment.OSVersion.Platform == PlatformID.Win32NT) // Windows NT 4
 			{
-				if (minorVersion1 == 0)
+				if (minorVersion == 0)
 				{
 					WriteLogEntry("*** OS = NT4 ***");
 					WindowsNT4 = true;
 				}
 			} // end if (Environment.OSVersion.Platform == PlatformID.Win32NT) 
-		} // end if (majorVersion1 == 4)
+		} // end if (majorVersion == 4)
 	}
 
 
@@ -961,28 +958,28 @@ public partial class Form1 : System.Windows.Forms.Form
 	//------------------------------------------------------
 	private void SetBrowserProfiles()
 	{
-		String[] localFirefoxProfiles;
+		String[] localProfiles;
 		//
 		// delete removed profiles from Firefox registry key
 		//
 		bool Found = false;
-		localFirefoxProfiles  = GetDirectories(FirefoxPathName, "Name");
+		localProfiles  = GetDirectories(FirefoxPathName, "Name");
 		string[] registryFirefoxProfiles;
-		registryFirefoxProfiles = ReadProfiles("Software\\PrisaFen\\CleanCache 3.0\\Firefox\\");
+		registryFirefoxProfiles = ReadSubKeyNames("Software\\PrisaFen\\CleanCache 3.0\\Firefox\\");
 
 		foreach (string registryProfile in registryFirefoxProfiles)
 		{		
 			// The registry list ends at the first null entry, and when no local Firefox profiles
 			// are found, no registry profiles are removed.
-			if (registryProfile == null || localFirefoxProfiles == null)
+			if (registryProfile == null || localProfiles == null)
 			{
 				break;
 			}
 
 			Found = false;
-			for (int index = 0; index < localFirefoxProfiles.Length; index++)
+			for (int index = 0; index < localProfiles.Length; index++)
 			{
-				if (registryProfile == localFirefoxProfiles[index])
+				if (registryProfile == localProfiles[index])
 				{
 					Found = true;
 					break;
@@ -999,33 +996,33 @@ public partial class Form1 : System.Windows.Forms.Form
 		// create new firefox profiles
 		//
 		Found =  false;
-		if (localFirefoxProfiles != null)
+		if (localProfiles != null)
 		{
-			foreach (string profile in localFirefoxProfiles)
+			foreach (string profile in localProfiles)
 			{
-				RegistryKey registryKey1 = Microsoft.Win32.Registry.CurrentUser.OpenSubKey("Software\\PrisaFen\\CleanCache 3.0\\Firefox\\" + profile, true);
-				if (registryKey1 == null)
+				RegistryKey key = Microsoft.Win32.Registry.CurrentUser.OpenSubKey("Software\\PrisaFen\\CleanCache 3.0\\Firefox\\" + profile, true);
+				if (key == null)
 				{
-					registryKey1 = Microsoft.Win32.Registry.CurrentUser.OpenSubKey("Software\\PrisaFen\\CleanCache 3.0\\Firefox", true);
+					key = Microsoft.Win32.Registry.CurrentUser.OpenSubKey("Software\\PrisaFen\\CleanCache 3.0\\Firefox", true);
 					// A new profile key gets Options, Saved Cookies and Saved Logins subkeys, and
 					// its Options key gets a Path value pointing to the profile folder.
-					registryKey1.CreateSubKey(profile);
+					key.CreateSubKey(profile);
 
-					RegistryKey registryKey2 = Microsoft.Win32.Registry.CurrentUser.OpenSubKey("Software\\PrisaFen\\CleanCache 3.0\\Firefox\\" + profile, true);
-					registryKey2.CreateSubKey("Options");
-					registryKey2.CreateSubKey("Saved Cookies");
-					registryKey2.CreateSubKey("Saved Logins");
-					registryKey2.Close();
+					RegistryKey profileKey = Microsoft.Win32.Registry.CurrentUser.OpenSubKey("Software\\PrisaFen\\CleanCache 3.0\\Firefox\\" + profile, true);
+					profileKey.CreateSubKey("Options");
+					profileKey.CreateSubKey("Saved Cookies");
+					profileKey.CreateSubKey("Saved Logins");
+					profileKey.Close();
 
-					string profilePath2 = FirefoxPathName + "\\" + profile;
-					RegistryKey registryKey3 = Microsoft.Win32.Registry.CurrentUser.OpenSubKey("Software\\PrisaFen\\CleanCache 3.0\\Firefox\\" + profile + "\\Options", true);
-					registryKey3.SetValue("Path", profilePath2);
-					registryKey3.Flush();
-					registryKey3.Close();
+					string profilePath = FirefoxPathName + "\\" + profile;
+					RegistryKey optionsKey = Microsoft.Win32.Registry.CurrentUser.OpenSubKey("Software\\PrisaFen\\CleanCache 3.0\\Firefox\\" + profile + "\\Options", true);
+					optionsKey.SetValue("Path", profilePath);
+					optionsKey.Flush();
+					optionsKey.Close();
 				}
-				// On the create branch, registryKey1 now refers to the parent Firefox key, and
+				// On the create branch, key now refers to the parent Firefox key, and
 				// that is what gets closed.
-				registryKey1.Close();
+				key.Close();
 			}
 		}
 
@@ -1033,8 +1030,8 @@ public partial class Form1 : System.Windows.Forms.Form
 		//
 		// delete removed profiles from Mozilla registry key
 		//
-		localFirefoxProfiles = GetDirectories(MozillaPathName, "Name");
-		string[] mozillaProfiles = ReadProfiles("Software\\PrisaFen\\CleanCache 3.0\\Mozilla\\");
+		localProfiles = GetDirectories(MozillaPathName, "Name");
+		string[] mozillaProfiles = ReadSubKeyNames("Software\\PrisaFen\\CleanCache 3.0\\Mozilla\\");
 
 		foreach (string registryProfile in mozillaProfiles)
 		{
@@ -1043,14 +1040,14 @@ public partial class Form1 : System.Windows.Forms.Form
 			Found = false;
 			try
 			{
-				for (int index = 0; index < localFirefoxProfiles.Length; index++)
+				for (int index = 0; index < localProfiles.Length; index++)
 				{
-					if (localFirefoxProfiles[index] == null)
+					if (localProfiles[index] == null)
 					{
 						break;
 					}
 
-					if (registryProfile == localFirefoxProfiles[index])
+					if (registryProfile == localProfiles[index])
 					{
 						Found = true;
 						break;
@@ -1074,41 +1071,41 @@ public partial class Form1 : System.Windows.Forms.Form
 		//
 		// create new mozilla profiles
 		//
-		if (localFirefoxProfiles != null)
+		if (localProfiles != null)
 		{
-		    foreach (string profile in localFirefoxProfiles)
+		    foreach (string profile in localProfiles)
 		    {
-				RegistryKey registryKey1 = Microsoft.Win32.Registry.CurrentUser.OpenSubKey("Software\\PrisaFen\\CleanCache 3.0\\Mozilla\\" + profile, true);
-				if (registryKey1 == null)
+				RegistryKey key = Microsoft.Win32.Registry.CurrentUser.OpenSubKey("Software\\PrisaFen\\CleanCache 3.0\\Mozilla\\" + profile, true);
+				if (key == null)
 				{
-					registryKey1 = Microsoft.Win32.Registry.CurrentUser.OpenSubKey("Software\\PrisaFen\\CleanCache 3.0\\Mozilla", true);
-					registryKey1.CreateSubKey(profile);
+					key = Microsoft.Win32.Registry.CurrentUser.OpenSubKey("Software\\PrisaFen\\CleanCache 3.0\\Mozilla", true);
+					key.CreateSubKey(profile);
 
-					RegistryKey registryKey2 = Microsoft.Win32.Registry.CurrentUser.OpenSubKey("Software\\PrisaFen\\CleanCache 3.0\\Mozilla\\" + profile, true);
-					registryKey2.CreateSubKey("Options");
-					registryKey2.CreateSubKey("Saved Cookies");
-					registryKey2.CreateSubKey("Saved Logins");
-					registryKey2.Flush();
-					registryKey2.Close();
+					RegistryKey profileKey = Microsoft.Win32.Registry.CurrentUser.OpenSubKey("Software\\PrisaFen\\CleanCache 3.0\\Mozilla\\" + profile, true);
+					profileKey.CreateSubKey("Options");
+					profileKey.CreateSubKey("Saved Cookies");
+					profileKey.CreateSubKey("Saved Logins");
+					profileKey.Flush();
+					profileKey.Close();
 
-					string profilePath2 = MozillaPathName + "\\" + profile;
-					string[] subProfileNames = GetDirectories(profilePath2, "Name");
+					string profilePath = MozillaPathName + "\\" + profile;
+					string[] subProfileNames = GetDirectories(profilePath, "Name");
 					// A Mozilla profile folder holds one more level of folders; the first entry
 					// returned is used as the real profile path, else the folder itself.
 					if (subProfileNames != null && subProfileNames.Length > 0)
-						profilePath2 += "\\" + subProfileNames[0];
-					RegistryKey registryKey3 = Microsoft.Win32.Registry.CurrentUser.OpenSubKey("Software\\PrisaFen\\CleanCache 3.0\\Mozilla\\" + profile + "\\Options", true);				
-					registryKey3.SetValue("Path", profilePath2);
-					registryKey3.Flush();
-					registryKey3.Close();
+						profilePath += "\\" + subProfileNames[0];
+					RegistryKey optionsKey = Microsoft.Win32.Registry.CurrentUser.OpenSubKey("Software\\PrisaFen\\CleanCache 3.0\\Mozilla\\" + profile + "\\Options", true);				
+					optionsKey.SetValue("Path", profilePath);
+					optionsKey.Flush();
+					optionsKey.Close();
 				}
 
-				registryKey1.Close();
+				key.Close();
 		    }
 		}
 
 		// clean up
-		localFirefoxProfiles = null;
+		localProfiles = null;
 	}
 
 	private void SetStatus(string Description, string Type)
@@ -1119,11 +1116,11 @@ public partial class Form1 : System.Windows.Forms.Form
 		{
 		    if (Type == "success")
 		    {
-				// item1 is indexed by ListViewCount, so each new status line takes the next slot;
+				// statusItems is indexed by ListViewCount, so each new status line takes the next slot;
 				// overflowing the array is caught below and the line is lost.
-				item1[ListViewCount] = new ListViewItem("Finished", 2);
-				item1[ListViewCount].SubItems.Add(Description);
-				listView1.Items.AddRange(new ListViewItem[] {item1[ListViewCount]});
+				statusItems[ListViewCount] = new ListViewItem("Finished", 2);
+				statusItems[ListViewCount].SubItems.Add(Description);
+				listView1.Items.AddRange(new ListViewItem[] {statusItems[ListViewCount]});
 				listView1.Items[listView1.Items.Count - 1].Selected = true;
 				listView1.Items[listView1.Items.Count - 1].EnsureVisible();
 				listView1.Update();
@@ -1131,9 +1128,9 @@ public partial class Form1 : System.Windows.Forms.Form
 		    }
 		    else if (Type == "error")
 		    {
-				item1[ListViewCount] = new ListViewItem("Error", 1);
-				item1[ListViewCount].SubItems.Add(Description);
-				listView1.Items.AddRange(new ListViewItem[] {item1[ListViewCount]});
+				statusItems[ListViewCount] = new ListViewItem("Error", 1);
+				statusItems[ListViewCount].SubItems.Add(Description);
+				listView1.Items.AddRange(new ListViewItem[] {statusItems[ListViewCount]});
 				listView1.Items[listView1.Items.Count - 1].Selected = true;
 				listView1.Items[listView1.Items.Count - 1].EnsureVisible();
 				listView1.Update();
@@ -1141,9 +1138,9 @@ public partial class Form1 : System.Windows.Forms.Form
 		    }
 		    else if (Type == "pending")
 		    {
-				item1[ListViewCount] = new ListViewItem("Reboot", 0);
-				item1[ListViewCount].SubItems.Add(Description);
-				listView1.Items.AddRange(new ListViewItem[] {item1[ListViewCount]});
+				statusItems[ListViewCount] = new ListViewItem("Reboot", 0);
+				statusItems[ListViewCount].SubItems.Add(Description);
+				listView1.Items.AddRange(new ListViewItem[] {statusItems[ListViewCount]});
 				listView1.Items[listView1.Items.Count - 1].Selected = true;
 				listView1.Items[listView1.Items.Count - 1].EnsureVisible();
 				listView1.Update();
@@ -1151,9 +1148,9 @@ public partial class Form1 : System.Windows.Forms.Form
 		    }
 		    else if (Type == "startfinish")
 		    {
-				item1[ListViewCount] = new ListViewItem("Clean", 3);
-				item1[ListViewCount].SubItems.Add(Description);
-				listView1.Items.AddRange(new ListViewItem[] {item1[ListViewCount]});
+				statusItems[ListViewCount] = new ListViewItem("Clean", 3);
+				statusItems[ListViewCount].SubItems.Add(Description);
+				listView1.Items.AddRange(new ListViewItem[] {statusItems[ListViewCount]});
 				listView1.Items[listView1.Items.Count - 1].Selected = true;
 				listView1.Items[listView1.Items.Count - 1].EnsureVisible();
 				listView1.Update();

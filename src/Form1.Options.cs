@@ -104,9 +104,9 @@ public partial class Form1 : System.Windows.Forms.Form
 		}
 	}
 
-	private void nsa_radiobutton_CheckedChanged(object sender, System.EventArgs e)
+	private void gutmann_radiobutton_CheckedChanged(object sender, System.EventArgs e)
 	{
-		if (nsa_radiobutton.Checked == true)
+		if (gutmann_radiobutton.Checked == true)
 		{
 			SetOptionValue("Wiping Method", 2);
 		}

@@ -28,7 +28,7 @@ public partial class Form1 : System.Windows.Forms.Form
 	/// <summary>
 	/// Raised on WM_HOTKEY before OnHotKeyPress.
 	/// </summary>
-	public event EventHandler b;
+	public event EventHandler HotKeyPressed;
 
 	/// <summary>
 	/// Explorer's UserAssist counts: programs (ActiveX) and Internet Explorer's toolbar (IE).
@@ -172,7 +172,7 @@ public partial class Form1 : System.Windows.Forms.Form
 		clean_autocomplete_checkbox.Checked = (GetOptionValue("Clean Form AutoComplete") == 1);
 		clean_typed_urls_checkbox.Checked = (GetOptionValue("Clean Typed URLs") == 1);
 		clean_oe_sent_checkbox.Checked = (GetOptionValue("Clean OE Sent Items") == 1);
-		clean_oe_outboxt_checkbox.Checked = (GetOptionValue("Clean OE Outbox Items") == 1);
+		clean_oe_outbox_checkbox.Checked = (GetOptionValue("Clean OE Outbox Items") == 1);
 		clean_oe_deleted_checkbox.Checked = (GetOptionValue("Clean OE Deleted Items") == 1);
 		ie_start_checkbox.Checked = (GetOptionValue("IE Startup") == 1);
 		ie_shutdown_checkbox.Checked = (GetOptionValue("IE Shutdown") == 1);
@@ -302,7 +302,7 @@ public partial class Form1 : System.Windows.Forms.Form
 		}
 		else if (GetOptionValue("Wiping Method") == 2)
 		{
-			nsa_radiobutton.Checked = true;
+			gutmann_radiobutton.Checked = true;
 		}
 		else
 		{
@@ -366,7 +366,7 @@ public partial class Form1 : System.Windows.Forms.Form
 	private void FillProfileList(ListBox ProfileList, string BrowserName)
 	{
 		ProfileList.Items.Clear();
-		foreach (string Profile in ReadProfiles("Software\\PrisaFen\\CleanCache 3.0\\" + BrowserName + "\\"))
+		foreach (string Profile in ReadSubKeyNames("Software\\PrisaFen\\CleanCache 3.0\\" + BrowserName + "\\"))
 		{
 			ProfileList.Items.Add(Profile);
 		}
@@ -437,17 +437,17 @@ public partial class Form1 : System.Windows.Forms.Form
 	// Registry helpers
 	//
 	//------------------------------------------------------
-	private string[] ReadProfiles(string KeyName)
+	private string[] ReadSubKeyNames(string KeyName)
 	{
-		RegistryKey ProfilesKey = Microsoft.Win32.Registry.CurrentUser.OpenSubKey(KeyName);
-		if (ProfilesKey == null)
+		RegistryKey Key = Microsoft.Win32.Registry.CurrentUser.OpenSubKey(KeyName);
+		if (Key == null)
 		{
 			return new string[0];
 		}
 
-		string[] Profiles = ProfilesKey.GetSubKeyNames();
-		ProfilesKey.Close();
-		return Profiles;
+		string[] SubKeyNames = Key.GetSubKeyNames();
+		Key.Close();
+		return SubKeyNames;
 	}
 
 	private void DeleteRegistrySubKey(string KeyName, string SubKeyName, bool Tree)
@@ -679,7 +679,7 @@ public partial class Form1 : System.Windows.Forms.Form
 					Method = 1;
 					Runs = 1;
 				}
-				else if (nsa_radiobutton.Checked == true)
+				else if (gutmann_radiobutton.Checked == true)
 				{
 					Method = 2;
 					Runs = 1;

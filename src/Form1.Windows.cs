@@ -198,7 +198,7 @@ public partial class Form1 : System.Windows.Forms.Form
 
 		CheckBox[] Office = {ms_word_checkbox, ms_excel_checkbox, ms_access_checkbox, ms_powerpoint_checkbox, ms_project_checkbox};
 		string[] OfficeApps = {"Word", "Excel", "Access", "PowerPoint", "MS Project"};
-		string[] Versions = ReadProfiles("Software\\Microsoft\\Office");
+		string[] Versions = ReadSubKeyNames("Software\\Microsoft\\Office");
 
 		for (int index = 0; index < Office.Length; index++)
 		{
@@ -263,7 +263,7 @@ public partial class Form1 : System.Windows.Forms.Form
 
 		if (remove_all_userassist_checkbox.Checked == true)
 		{
-			string[] Guids = ReadProfiles(ExplorerRegistryKey + "\\UserAssist");
+			string[] Guids = ReadSubKeyNames(ExplorerRegistryKey + "\\UserAssist");
 			Keys = new string[Guids.Length];
 			for (int index = 0; index < Guids.Length; index++)
 			{

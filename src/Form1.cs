@@ -140,7 +140,7 @@ namespace CleanCache
 		private System.Windows.Forms.CheckBox windows_app_shutdown_checkbox;
 		private System.Windows.Forms.CheckBox windows_app_close_checkbox;
 		private System.Windows.Forms.CheckBox clean_oe_sent_checkbox;
-		private System.Windows.Forms.CheckBox clean_oe_outboxt_checkbox;
+		private System.Windows.Forms.CheckBox clean_oe_outbox_checkbox;
 		private System.Windows.Forms.CheckBox clean_oe_deleted_checkbox;
 		private System.Windows.Forms.CheckBox match_managed_checkbox;
 		private System.Windows.Forms.CheckBox create_logs_checkbox;
@@ -148,7 +148,7 @@ namespace CleanCache
 		private System.Windows.Forms.CheckBox secure_wiping_checkbox;
 		private System.Windows.Forms.RadioButton specific_number_radiobutton;
 		private System.Windows.Forms.RadioButton dod_radiobutton;
-		private System.Windows.Forms.RadioButton nsa_radiobutton;
+		private System.Windows.Forms.RadioButton gutmann_radiobutton;
 		private System.Windows.Forms.CheckBox do_not_delete_files_checkbox;
 		private System.Windows.Forms.Label label21;
 		private System.Windows.Forms.Button view_logs_button;
@@ -499,7 +499,7 @@ namespace CleanCache
 		/// <summary>
 		/// Holds up to 100 list view items. Filling past index 99 throws.
 		/// </summary>
-		System.Windows.Forms.ListViewItem[] item1 = new System.Windows.Forms.ListViewItem[100];
+		System.Windows.Forms.ListViewItem[] statusItems = new System.Windows.Forms.ListViewItem[100];
 
 		int ListViewCount=0;
 		int CleanCount=0;

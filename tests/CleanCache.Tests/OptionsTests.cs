@@ -41,7 +41,7 @@ namespace CleanCache.Tests
 				Sandbox.Call(form, "SetOptionValue", "Delay Before Cleaning", 0);
 				Sandbox.Field<ComboBox>(form, "stealth_letter_combobox").SelectedIndex = 5;
 				foreach (string name in Boxes) Tick(form, name);
-				Tick(form, "nsa_radiobutton");
+				Tick(form, "gutmann_radiobutton");
 				Tick(form, "blue_scheme_radiobutton");
 				Sandbox.Field<NumericUpDown>(form, "number_of_wipes_numericupdown").Value = 7;
 
@@ -49,7 +49,7 @@ namespace CleanCache.Tests
 				foreach (string name in Boxes) Assert.True(Sandbox.Field<CheckBox>(form, name).Checked, name);
 				foreach (string flag in new[] { "MatchCookiesToFavorites", "MatchCookiesToManagedSites", "CreateLogFiles", "SecureWiping", "DoNotDeleteFiles", "StealthMode" })
 					Assert.True(Sandbox.Field<bool>(form, flag), flag);
-				Assert.True(Sandbox.Field<RadioButton>(form, "nsa_radiobutton").Checked);
+				Assert.True(Sandbox.Field<RadioButton>(form, "gutmann_radiobutton").Checked);
 				Assert.True(Sandbox.Field<RadioButton>(form, "blue_scheme_radiobutton").Checked);
 				Assert.Equal(7, Sandbox.Field<NumericUpDown>(form, "number_of_wipes_numericupdown").Value);
 				Assert.Equal(5, Sandbox.Field<ComboBox>(form, "stealth_letter_combobox").SelectedIndex);
@@ -143,7 +143,7 @@ namespace CleanCache.Tests
 				AssertOverwritten(dod);
 				Assert.Equal(3, passes.Maximum);
 
-				Tick(form, "nsa_radiobutton");
+				Tick(form, "gutmann_radiobutton");
 				Tick(form, "randomize_filenames_checkbox");
 				string gutmann = Seed(dir, "gut.dat");
 				Assert.True((bool)Sandbox.Call(form, "CleanFile", gutmann));
