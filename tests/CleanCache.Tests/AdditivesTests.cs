@@ -114,9 +114,9 @@ namespace CleanCache.Tests
 			string file = Session.Box.MakeFile(Path.Combine(folder, "a.txt"));
 			string inner = Session.Box.MakeFile(Path.Combine(folder, "Folder", "Sub", "b.txt"));
 			string kept = Session.Box.MakeFile(Path.Combine(folder, "kept.txt"));
-			string done = NewAdditive(form, "File1=%USERPROFILE%\\additive-clean\\a.txt\r\nFile2=%USERPROFILE%\\additive-clean\\Folder\r\n");
-			string unchecked_ = NewAdditive(form, "File1=%USERPROFILE%\\additive-clean\\kept.txt\r\n");
-			Check(form, done);
+			string ticked = NewAdditive(form, "File1=%USERPROFILE%\\additive-clean\\a.txt\r\nFile2=%USERPROFILE%\\additive-clean\\Folder\r\n");
+			string unticked = NewAdditive(form, "File1=%USERPROFILE%\\additive-clean\\kept.txt\r\n");
+			Check(form, ticked);
 
 			Sandbox.Click(form, "additives_clean_button_Click");
 			Assert.False(File.Exists(file));
@@ -124,8 +124,8 @@ namespace CleanCache.Tests
 			Assert.True(Directory.Exists(Path.Combine(folder, "Folder")));
 			Assert.True(File.Exists(kept));
 			Assert.Equal("Additives finished: 2 files removed", Sandbox.Field<TextBox>(form, "progress_textbox").Text);
-			Delete(form, done);
-			Delete(form, unchecked_);
+			Delete(form, ticked);
+			Delete(form, unticked);
 			Directory.Delete(folder, true);
 		}
 

@@ -8,12 +8,12 @@ namespace CleanCache.Tests
 	public class FirefoxMozillaTests
 	{
 		static readonly Sandbox Box = Session.Box;
-		const string Cookies = "# Netscape HTTP Cookie File\n.keep4.com\tTRUE\t/\tFALSE\t0\tn\tv\nwww.drop4.com\tFALSE\t/\tFALSE\t0\tn\tv\n";
-		const string KeptLogin = "#2c\n.\nhttp://keep4.com\nuser\n~u\n*pass\n~p\n.\n";
-		const string Rdf = "<RDF:RDF>\n<RDF:Seq RDF:about=\"nc:urlbar-history\">\n<RDF:li>http://typed4.com/</RDF:li>\n</RDF:Seq>\n</RDF:RDF>\n";
+		const string Cookies = "# Netscape HTTP Cookie File\n.keep.com\tTRUE\t/\tFALSE\t0\tn\tv\nwww.drop.com\tFALSE\t/\tFALSE\t0\tn\tv\n";
+		const string KeptLogin = "#2c\n.\nhttp://keep.com\nuser\n~u\n*pass\n~p\n.\n";
+		const string Rdf = "<RDF:RDF>\n<RDF:Seq RDF:about=\"nc:urlbar-history\">\n<RDF:li>http://typed.com/</RDF:li>\n</RDF:Seq>\n</RDF:RDF>\n";
 
 		static string Firefox(string name) { return Path.Combine(Box.AppData, "Mozilla", "Firefox", "Profiles", name); }
-		static string Mozilla(string name) { return Path.Combine(Box.AppData, "Mozilla", "Profiles", name, "s4.slt"); }
+		static string Mozilla(string name) { return Path.Combine(Box.AppData, "Mozilla", "Profiles", name, "s.slt"); }
 		static string Key(string browser, string profile) { return Sandbox.MainKey + "\\" + browser + "\\" + profile; }
 
 		/// <summary>A profile folder with every item the pages clean.</summary>
@@ -22,12 +22,12 @@ namespace CleanCache.Tests
 			foreach (string file in new[] { "Cache/a.tmp", "Cache/b/c.tmp", "history.dat", "formhistory.dat", "downloads.rdf" })
 				Box.MakeFile(Path.Combine(dir, file));
 			Box.MakeFile(Path.Combine(dir, "cookies.txt"), Cookies);
-			Box.MakeFile(Path.Combine(dir, signons), KeptLogin + "http://drop4.com\nuser\n~u\n*pass\n~p\n.\n");
+			Box.MakeFile(Path.Combine(dir, signons), KeptLogin + "http://drop.com\nuser\n~u\n*pass\n~p\n.\n");
 			Box.MakeFile(Path.Combine(dir, "localstore.rdf"), Rdf);
 			return dir;
 		}
 
-		static CheckBox Tick(Form1 form, string name) { return Sandbox.Field<CheckBox>(form, name); }
+		static CheckBox CheckBoxOf(Form1 form, string name) { return Sandbox.Field<CheckBox>(form, name); }
 
 		/// <summary>The main window after Default Profiles, which lists the profile folders made since the first run.</summary>
 		static Form1 Open()
@@ -78,33 +78,33 @@ namespace CleanCache.Tests
 		[Fact]
 		public void ProfileListsShowTheFoldersAndKeepEachProfilesOptions()
 		{
-			Directory.CreateDirectory(Firefox("ff4a"));
-			Directory.CreateDirectory(Firefox("ff4b"));
-			Directory.CreateDirectory(Mozilla("moz4"));
+			Directory.CreateDirectory(Firefox("ffa"));
+			Directory.CreateDirectory(Firefox("ffb"));
+			Directory.CreateDirectory(Mozilla("moz"));
 			Form1 form = Open();
-			Assert.Contains("ff4a", List(form, "firefox").Items.Names());
-			Assert.Contains("ff4b", List(form, "firefox").Items.Names());
-			Assert.Contains("moz4", List(form, "mozilla").Items.Names());
-			Assert.EndsWith("s4.slt", (string)Box.Get(Key("Mozilla", "moz4") + "\\Options", "Path"));
+			Assert.Contains("ffa", List(form, "firefox").Items.Names());
+			Assert.Contains("ffb", List(form, "firefox").Items.Names());
+			Assert.Contains("moz", List(form, "mozilla").Items.Names());
+			Assert.EndsWith("s.slt", (string)Box.Get(Key("Mozilla", "moz") + "\\Options", "Path"));
 
-			List(form, "firefox").SelectedItem = "ff4a";
-			Tick(form, "clean_firefox_cookies_checkbox").Checked = true;
+			List(form, "firefox").SelectedItem = "ffa";
+			CheckBoxOf(form, "clean_firefox_cookies_checkbox").Checked = true;
 			Sandbox.Click(form, "FirefoxOptionChanged");
-			List(form, "firefox").SelectedItem = "ff4b";
-			Assert.False(Tick(form, "clean_firefox_cookies_checkbox").Checked);
-			List(form, "firefox").SelectedItem = "ff4a";
-			Assert.True(Tick(form, "clean_firefox_cookies_checkbox").Checked);
+			List(form, "firefox").SelectedItem = "ffb";
+			Assert.False(CheckBoxOf(form, "clean_firefox_cookies_checkbox").Checked);
+			List(form, "firefox").SelectedItem = "ffa";
+			Assert.True(CheckBoxOf(form, "clean_firefox_cookies_checkbox").Checked);
 
-			List(form, "mozilla").SelectedItem = "moz4";
-			Tick(form, "mozilla_close_checkbox").Checked = true;
+			List(form, "mozilla").SelectedItem = "moz";
+			CheckBoxOf(form, "mozilla_close_checkbox").Checked = true;
 			Sandbox.Field<NumericUpDown>(form, "mozilla_delay_numericupdown").Value = 7;
 			Sandbox.Call(form, "SaveMozillaOptions");
 
 			Form1 again = Session.OpenMainWindow();
-			List(again, "firefox").SelectedItem = "ff4a";
-			List(again, "mozilla").SelectedItem = "moz4";
-			Assert.True(Tick(again, "clean_firefox_cookies_checkbox").Checked);
-			Assert.True(Tick(again, "mozilla_close_checkbox").Checked);
+			List(again, "firefox").SelectedItem = "ffa";
+			List(again, "mozilla").SelectedItem = "moz";
+			Assert.True(CheckBoxOf(again, "clean_firefox_cookies_checkbox").Checked);
+			Assert.True(CheckBoxOf(again, "mozilla_close_checkbox").Checked);
 			Assert.True(Sandbox.Field<bool>(again, "CleanAtMozillaShutdown"));
 			Assert.Equal(7, Sandbox.Field<NumericUpDown>(again, "mozilla_delay_numericupdown").Value);
 		}
@@ -112,35 +112,35 @@ namespace CleanCache.Tests
 		[Fact]
 		public void CleanCheckedItemsEmptiesTheSelectedProfileAndKeepsSavedCookiesAndLogins()
 		{
-			string a = Seed(Firefox("ff4c"), "signons.txt"), b = Seed(Firefox("ff4d"), "signons.txt"), m = Seed(Mozilla("moz4c"), "1234.s");
+			string cleaned = Seed(Firefox("ffc"), "signons.txt"), untouched = Seed(Firefox("ffd"), "signons.txt"), mozilla = Seed(Mozilla("mozc"), "1234.s");
 			Form1 form = Open();
-			Microsoft.Win32.Registry.CurrentUser.OpenSubKey(Key("Firefox", "ff4c") + "\\Saved Cookies", true).SetValue("keep4.com", 0);
-			Microsoft.Win32.Registry.CurrentUser.OpenSubKey(Key("Firefox", "ff4c") + "\\Saved Logins", true).SetValue("http://keep4.com", 0);
+			Microsoft.Win32.Registry.CurrentUser.OpenSubKey(Key("Firefox", "ffc") + "\\Saved Cookies", true).SetValue("keep.com", 0);
+			Microsoft.Win32.Registry.CurrentUser.OpenSubKey(Key("Firefox", "ffc") + "\\Saved Logins", true).SetValue("http://keep.com", 0);
 			foreach (string browser in new[] { "firefox", "mozilla" })
 			{
-				List(form, browser).SelectedItem = browser == "firefox" ? "ff4c" : "moz4c";
+				List(form, browser).SelectedItem = browser == "firefox" ? "ffc" : "mozc";
 				foreach (string item in new[] { "cache", "history", "cookies", "autocomplete", "password", "download" })
-					Tick(form, "clean_" + browser + "_" + item + "_checkbox").Checked = true;
+					CheckBoxOf(form, "clean_" + browser + "_" + item + "_checkbox").Checked = true;
 				Sandbox.Click(form, "clean_" + browser + "_checked_items_button_Click");
 			}
 
-			foreach (string dir in new[] { a, m })
+			foreach (string dir in new[] { cleaned, mozilla })
 			{
 				Assert.Empty(Directory.GetFiles(Path.Combine(dir, "Cache"), "*", SearchOption.AllDirectories));
 				foreach (string file in new[] { "history.dat", "formhistory.dat", "downloads.rdf" })
 					Assert.False(File.Exists(Path.Combine(dir, file)), file);
 				Assert.Equal(Rdf, File.ReadAllText(Path.Combine(dir, "localstore.rdf")));
 			}
-			Assert.Equal("# Netscape HTTP Cookie File\n.keep4.com\tTRUE\t/\tFALSE\t0\tn\tv\n", File.ReadAllText(Path.Combine(a, "cookies.txt")));
-			Assert.Equal(KeptLogin, File.ReadAllText(Path.Combine(a, "signons.txt")));
-			Assert.False(File.Exists(Path.Combine(m, "cookies.txt")));
-			Assert.False(File.Exists(Path.Combine(m, "1234.s")));
-			Assert.Equal(Cookies, File.ReadAllText(Path.Combine(b, "cookies.txt")));
-			Assert.True(File.Exists(Path.Combine(b, "Cache", "a.tmp")));
+			Assert.Equal("# Netscape HTTP Cookie File\n.keep.com\tTRUE\t/\tFALSE\t0\tn\tv\n", File.ReadAllText(Path.Combine(cleaned, "cookies.txt")));
+			Assert.Equal(KeptLogin, File.ReadAllText(Path.Combine(cleaned, "signons.txt")));
+			Assert.False(File.Exists(Path.Combine(mozilla, "cookies.txt")));
+			Assert.False(File.Exists(Path.Combine(mozilla, "1234.s")));
+			Assert.Equal(Cookies, File.ReadAllText(Path.Combine(untouched, "cookies.txt")));
+			Assert.True(File.Exists(Path.Combine(untouched, "Cache", "a.tmp")));
 
-			Tick(form, "clean_mozilla_typed_urls_checkbox").Checked = true;
+			CheckBoxOf(form, "clean_mozilla_typed_urls_checkbox").Checked = true;
 			Sandbox.Click(form, "clean_mozilla_checked_items_button_Click");
-			Assert.Equal(Rdf.Replace("<RDF:li>http://typed4.com/</RDF:li>\n", ""), File.ReadAllText(Path.Combine(m, "localstore.rdf")));
+			Assert.Equal(Rdf.Replace("<RDF:li>http://typed.com/</RDF:li>\n", ""), File.ReadAllText(Path.Combine(mozilla, "localstore.rdf")));
 		}
 
 		[Fact]
@@ -180,11 +180,11 @@ namespace CleanCache.Tests
 		[Fact]
 		public void ManageProfilesChangesLastAndDefaultProfilesListsTheFoldersOnBoth()
 		{
-			string folder = Path.Combine(Box.Drive, "Added4");
-			Directory.CreateDirectory(Path.Combine(folder, "moz4added", "x1.slt"));
-			Directory.CreateDirectory(Mozilla("moz4found"));
+			string folder = Path.Combine(Box.Drive, "Added");
+			Directory.CreateDirectory(Path.Combine(folder, "mozadded", "x1.slt"));
+			Directory.CreateDirectory(Mozilla("mozfound"));
 			Form1 form = Open();
-			Assert.Contains("moz4found", Listed(form, "Mozilla"));
+			Assert.Contains("mozfound", Listed(form, "Mozilla"));
 			Assert.Equal(Listed(form, "Mozilla"), Managed("Mozilla"));
 
 			var add = new AddProfile { BrowserName = "Mozilla" };
@@ -196,15 +196,15 @@ namespace CleanCache.Tests
 			// a name of one's own keeps the chosen folder as it is
 			add = new AddProfile { BrowserName = "Mozilla" };
 			add.Show();
-			Sandbox.Field<TextBox>(add, "profile_name_textbox").Text = "moz4typed";
+			Sandbox.Field<TextBox>(add, "profile_name_textbox").Text = "moztyped";
 			Sandbox.Field<TextBox>(add, "profile_path_textbox").Text = folder;
 			Answer(add, "ok_button_Click");
-			Assert.Equal(folder, Box.Get(Sandbox.MainKey + "\\Mozilla Profiles", "moz4typed"));
+			Assert.Equal(folder, Box.Get(Sandbox.MainKey + "\\Mozilla Profiles", "moztyped"));
 			// a folder that is not there is reported, and the dialog stays open
 			add = new AddProfile { BrowserName = "Firefox" };
 			add.Show();
 			Sandbox.Field<RadioButton>(add, "version_15_radiobutton").Checked = true;
-			Sandbox.Field<TextBox>(add, "profile_path_textbox").Text = Path.Combine(Box.Drive, "Missing4");
+			Sandbox.Field<TextBox>(add, "profile_path_textbox").Text = Path.Combine(Box.Drive, "Missing");
 			Answer(add, "ok_button_Click");
 			Assert.NotEqual(DialogResult.OK, add.DialogResult);
 			Assert.True(add.Visible);
@@ -212,53 +212,53 @@ namespace CleanCache.Tests
 			var manage = new ManageProfiles { BrowserName = "Mozilla" };
 			manage.Show();
 			foreach (ListViewItem item in Sandbox.Field<ListView>(manage, "profiles_listview").Items)
-				item.Checked = item.SubItems[1].Text == "moz4found";
+				item.Checked = item.SubItems[1].Text == "mozfound";
 			Sandbox.Click(manage, "delete_button_Click");
 			manage.Close();
 
 			// the next start
 			form = Session.OpenMainWindow();
-			Assert.Contains("moz4added", Listed(form, "Mozilla"));
-			Assert.Contains("moz4typed", Listed(form, "Mozilla"));
-			Assert.DoesNotContain("moz4found", Listed(form, "Mozilla"));
+			Assert.Contains("mozadded", Listed(form, "Mozilla"));
+			Assert.Contains("moztyped", Listed(form, "Mozilla"));
+			Assert.DoesNotContain("mozfound", Listed(form, "Mozilla"));
 			Assert.Equal(Listed(form, "Mozilla"), Managed("Mozilla"));
 
 			Sandbox.Click(form, "mozilla_default_profile_button_Click");
-			Assert.Contains("moz4found", Listed(form, "Mozilla"));
-			Assert.DoesNotContain("moz4added", Listed(form, "Mozilla"));
+			Assert.Contains("mozfound", Listed(form, "Mozilla"));
+			Assert.DoesNotContain("mozadded", Listed(form, "Mozilla"));
 			Assert.Equal(Listed(form, "Mozilla"), Managed("Mozilla"));
 		}
 
 		[Fact]
 		public void ManageCookiesAndLoginsMoveSitesBetweenTheLists()
 		{
-			string dir = Seed(Firefox("ff4e"), "signons.txt");
+			string dir = Seed(Firefox("ffe"), "signons.txt");
 			for (int site = 0; site < 500; site++)
 				File.AppendAllText(Path.Combine(dir, "signons.txt"), "http://more" + site + ".com\nuser\n~u\n*pass\n~p\n.\n");
 			Open();
-			FirefoxCookies.Profile = FirefoxLogins.Profile = "ff4e";
+			FirefoxCookies.Profile = FirefoxLogins.Profile = "ffe";
 			FirefoxCookies.Path = FirefoxLogins.Path = dir;
 			FirefoxCookies.Browser = FirefoxLogins.Browser = "Firefox";
 
 			var cookies = new FirefoxCookies();
 			cookies.Show();
 			ListBox delete = Sandbox.Field<ListBox>(cookies, "delete_cookies_listbox"), save = Sandbox.Field<ListBox>(cookies, "save_cookies_listbox");
-			Assert.Equal(new[] { "keep4.com", "www.drop4.com" }, delete.Items.Names());
-			delete.SelectedItem = "keep4.com";
+			Assert.Equal(new[] { "keep.com", "www.drop.com" }, delete.Items.Names());
+			delete.SelectedItem = "keep.com";
 			Sandbox.Click(cookies, "save_cookie_button_Click");
-			Assert.Equal(new[] { "keep4.com" }, save.Items.Names());
-			Assert.Equal(new[] { "keep4.com" }, Box.ValueNames(Key("Firefox", "ff4e") + "\\Saved Cookies"));
+			Assert.Equal(new[] { "keep.com" }, save.Items.Names());
+			Assert.Equal(new[] { "keep.com" }, Box.ValueNames(Key("Firefox", "ffe") + "\\Saved Cookies"));
 			Sandbox.Click(cookies, "delete_all_cookies_button_Click");
-			Assert.Empty(Box.ValueNames(Key("Firefox", "ff4e") + "\\Saved Cookies"));
+			Assert.Empty(Box.ValueNames(Key("Firefox", "ffe") + "\\Saved Cookies"));
 			Assert.Equal(2, delete.Items.Count);
 			cookies.Close();
 
 			var logins = new FirefoxLogins();
 			logins.Show();
 			Sandbox.Click(logins, "firefox_save_all_passwords_button_Click");
-			Assert.Equal(502, Box.ValueNames(Key("Firefox", "ff4e") + "\\Saved Logins").Length);
+			Assert.Equal(502, Box.ValueNames(Key("Firefox", "ffe") + "\\Saved Logins").Length);
 			Sandbox.Click(logins, "firefox_delete_all_passwords_button_Click");
-			Assert.Empty(Box.ValueNames(Key("Firefox", "ff4e") + "\\Saved Logins"));
+			Assert.Empty(Box.ValueNames(Key("Firefox", "ffe") + "\\Saved Logins"));
 			Assert.Equal(502, Sandbox.Field<ListBox>(logins, "firefox_delete_passwords_listbox").Items.Count);
 			logins.Close();
 		}
@@ -266,11 +266,11 @@ namespace CleanCache.Tests
 		[Fact]
 		public void BrowserCloseTimersCleanAfterTheBrowserAndTheDelay()
 		{
-			string dir = Seed(Firefox("ff4f"), "signons.txt");
+			string dir = Seed(Firefox("fff"), "signons.txt");
 			Form1 form = Open();
-			List(form, "firefox").SelectedItem = "ff4f";
-			Tick(form, "clean_firefox_history_checkbox").Checked = true;
-			Tick(form, "firefox_close_checkbox").Checked = true;
+			List(form, "firefox").SelectedItem = "fff";
+			CheckBoxOf(form, "clean_firefox_history_checkbox").Checked = true;
+			CheckBoxOf(form, "firefox_close_checkbox").Checked = true;
 			Sandbox.Click(form, "FirefoxOptionChanged");
 			Sandbox.Field<NumericUpDown>(form, "firefox_delay_numericupdown").Value = 2;
 			var start = Sandbox.Field<Timer>(form, "firefox_start_timer");

@@ -35,7 +35,7 @@ namespace CleanCache.Tests
 				foreach (string name in new[] { "u@one[1].txt", "u@two[1].txt", "u@three[1].txt", "index.dat" }) box.MakeFile(Path.Combine(cookies, name));
 				box.Set(Sandbox.MainKey + @"\Saved Cookies", "u@one[1].txt", 0);
 				box.Set(Sandbox.MainKey + @"\Saved Cookies", "u@two[1].txt", 0);
-				string a = box.MakeFile(Path.Combine(cache, "AB12", "a.htm")), b = box.MakeFile(Path.Combine(cache, "CD34", "b.gif"));
+				string page = box.MakeFile(Path.Combine(cache, "AB12", "a.htm")), image = box.MakeFile(Path.Combine(cache, "CD34", "b.gif"));
 				string cacheIndex = box.MakeFile(Path.Combine(cache, "index.dat"));
 				string sent = box.MakeFile(Path.Combine(oe, "Sent Items.dbx")), outbox = box.MakeFile(Path.Combine(oe, "Outbox.dbx"));
 				box.Set(TypedURLs, "url1", "http://drop.example/");
@@ -47,7 +47,7 @@ namespace CleanCache.Tests
 				Assert.Equal(0, box.Start("/i", "/e"));
 
 				Assert.Equal(new[] { "u@one[1].txt", "u@two[1].txt" }, Directory.GetFiles(cookies).Select(Path.GetFileName).OrderBy(n => n));
-				Assert.False(File.Exists(a) || File.Exists(b) || File.Exists(sent));
+				Assert.False(File.Exists(page) || File.Exists(image) || File.Exists(sent));
 				Assert.True(File.Exists(cacheIndex) && File.Exists(history) && File.Exists(outbox));
 				Assert.Equal(new[] { "url1" }, box.ValueNames(TypedURLs));
 				Assert.Equal("http://keep.example/", box.Get(TypedURLs, "url1"));

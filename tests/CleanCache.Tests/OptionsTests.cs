@@ -125,7 +125,7 @@ namespace CleanCache.Tests
 		{
 			Form1 form = Session.OpenMainWindow();
 			ProgressBar passes = Sandbox.Field<ProgressBar>(form, "wiping_progressbar");
-			string dir = Path.Combine(Session.Box.Local, "Temp", "h9-wipe");
+			string dir = Path.Combine(Session.Box.Local, "Temp", "secure-wipe");
 			Directory.CreateDirectory(dir);
 			try
 			{
@@ -205,7 +205,7 @@ namespace CleanCache.Tests
 			try
 			{
 				Tick(form, "create_logs_checkbox");
-				string file = Session.Box.MakeFile(Path.Combine(Session.Box.Local, "Temp", "h9-logged.tmp"));
+				string file = Session.Box.MakeFile(Path.Combine(Session.Box.Local, "Temp", "logged.tmp"));
 				Sandbox.Call(form, "CleanFile", file);
 				string log = Sandbox.Field<FileStream>(form, "fs").Name;
 				Assert.Contains("Deleted " + file, File.ReadAllText(log));
