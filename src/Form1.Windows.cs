@@ -259,20 +259,20 @@ public partial class Form1 : System.Windows.Forms.Form
 	//------------------------------------------------------
 	private void CleanUserAssist()
 	{
-		string[] Keys = {IEUserAssistKey, ActiveXUserAssistKey};
+		string[] KeyNames = {IEUserAssistKey, ActiveXUserAssistKey};
 
 		if (remove_all_userassist_checkbox.Checked == true)
 		{
 			string[] Guids = ReadSubKeyNames(ExplorerRegistryKey + "\\UserAssist");
-			Keys = new string[Guids.Length];
+			KeyNames = new string[Guids.Length];
 			for (int index = 0; index < Guids.Length; index++)
 			{
-				Keys[index] = ExplorerRegistryKey + "\\UserAssist\\" + Guids[index] + "\\Count";
+				KeyNames[index] = ExplorerRegistryKey + "\\UserAssist\\" + Guids[index] + "\\Count";
 			}
 		}
 
 		bool Result = true;
-		foreach (string KeyName in Keys)
+		foreach (string KeyName in KeyNames)
 		{
 			try
 			{
